@@ -1,0 +1,48 @@
+// Test helper: plays the example's scenes on the stand-in from typed commands and keeps what the player reports.
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public sealed class Game
+{
+    readonly StringWriter output = new StringWriter();
+    int read;
+
+    public Game(string scene = Scenes.Hub, int seed = 1)
+    {
+        Player.output = output;
+        Player.quit = false;
+        AudioListener.volume = 1;
+        tareas.listaTareas.Clear();
+        UnityEngine.Random.InitState(seed);
+        Scenes.Register();
+        Player.Load(scene);
+        if (scene == Scenes.Hub)
+        {
+            Run("wait 3");
+        }
+    }
+
+    // Runs the commands and returns the lines reported since the last call.
+    public string Run(params string[] commands)
+    {
+        foreach (var command in commands)
+        {
+            Program.Run(command);
+        }
+        Player.Flush();
+        var all = output.ToString();
+        var lines = all.Substring(read);
+        read = all.Length;
+        return lines;
+    }
+
+    public static T Script<T>(string name) where T : Component
+    {
+        return Player.Find(name).GetComponent<T>();
+    }
+}
