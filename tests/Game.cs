@@ -14,8 +14,7 @@ public sealed class Game
 
     public Game(string scene = Scenes.Hub, int seed = 1)
     {
-        Player.output = output;
-        Player.quit = false;
+        Player.Reset(output);
         AudioListener.volume = 1;
         tareas.listaTareas.Clear();
         UnityEngine.Random.InitState(seed);

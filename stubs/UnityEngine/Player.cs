@@ -36,6 +36,19 @@ namespace UnityEngine
         static string lastLine;
         static int repeats;
 
+        // The host starting again: game time from zero, no key held, reports to this writer.
+        public static void Reset(TextWriter writer)
+        {
+            output = writer;
+            quit = false;
+            frame = 0;
+            Time.time = 0;
+            held.Clear();
+            down.Clear();
+            lastLine = null;
+            repeats = 0;
+        }
+
         public static void Register(string scene, Action build)
         {
             scenes[scene] = build;
