@@ -178,6 +178,12 @@ public static class Scenes
             Set(script, "introActividad", selectors.FirstOrDefault(s => s.CompareTag(tag)));
             var dots = tag.EndsWith("BR") || tag == "ExploracionCajetin" ? CellKeys : PerkinsKeys.Take(6).ToArray();
             Keys(script, i < 12 ? Letters : i < 16 ? Digits : dots.Concat(tag == "ExploracionMaquina" ? PerkinsKeys.Skip(6) : new KeyCode[0]).ToArray());
+            var wait = script.GetType().GetField("waitTime");
+            if (wait != null && Convert.ToSingle(wait.GetValue(script)) == 0)
+            {
+                // The scene's wait after an answer, the one that the English intro sets.
+                wait.SetValue(script, Convert.ChangeType(7, wait.FieldType));
+            }
             if (script.GetType().GetField("HTletras") != null)
             {
                 var hashtable = new GameObject(name + ".HT").AddComponent<HashtableLetras>();

@@ -12,6 +12,9 @@ public sealed class Game
     readonly StringWriter output = new StringWriter();
     int read;
 
+    // What the last Run reported.
+    public string Shown { get; private set; }
+
     public Game(string scene = Scenes.Hub, int seed = 1)
     {
         Player.Reset(output);
@@ -35,9 +38,10 @@ public sealed class Game
         }
         Player.Flush();
         var all = output.ToString();
-        var lines = all.Substring(read);
+        Shown = all.Substring(read);
         read = all.Length;
-        return lines;
+        Assert.DoesNotContain("error: ", Shown);
+        return Shown;
     }
 
     public static T Script<T>(string name) where T : Component

@@ -230,7 +230,7 @@ namespace UnityEngine
             {
                 return;
             }
-            if (line.StartsWith("log: ") && line == lastLine)
+            if ((line.StartsWith("log: ") || line.StartsWith("error: ")) && line == lastLine)
             {
                 repeats++;
                 return;

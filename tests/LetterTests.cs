@@ -1,0 +1,110 @@
+using UnityEngine;
+using Xunit;
+
+// Jobs 12-16: the Letras world.
+public class LetterTests
+{
+    public static Game Start(string activity, string lang, float seconds = 3)
+    {
+        var game = new Game();
+        if (lang == "ENG")
+        {
+            game.Run("click ENGlang", "wait 3");
+        }
+        game.Run("click " + activity, "wait " + seconds);
+        return game;
+    }
+
+    public static string Key(int letter)
+    {
+        return "key " + Scenes.Letters[letter];
+    }
+
+    [Theory]
+    [InlineData("TePresentoSonidos", "ESP")]
+    [InlineData("TePresentoSonidos", "ENG")]
+    [InlineData("TePresentoNombres", "ESP")]
+    [InlineData("TePresentoNombres", "ENG")]
+    public void TePresentoShowsTheLetterThenItsSuggestionImageAndWord(string activity, string lang)
+    {
+        var game = Start(activity, lang);
+        var shown = game.Run("key a", "wait 6");
+        var pick = Game.Script<_actividadTePresentoSonidosLT>(activity + "." + lang).randomPicker;
+        var content = activity + "." + lang + ".HT.";
+        Assert.Contains("text: CaracterActividad = \"A\"", shown);
+        Assert.Contains("play: " + content + "sonidosLetraA[" + pick + "]", shown);
+        Assert.Contains("text: CajaSugerencias = \"" + content + "sugerenciasA[" + pick + "]\"", shown);
+        Assert.Contains("sprite: ImagenActividad = " + content + "imagenesA[" + pick + "]", shown);
+        Assert.Contains("text: PalabraActividad = \"" + content + "palabrasA[" + pick + "]\"", shown);
+        Assert.Contains("play: " + content + "sfxA[" + pick + "]", shown);
+        Assert.Contains("play: " + content + "audiosPA[" + pick + "]", shown);
+        Assert.Contains("play: " + activity + "." + lang + ".Instrucciones[0]", game.Run("key 7", "wait 3"));
+    }
+
+    [Theory]
+    [InlineData("ESP")]
+    [InlineData("ENG")]
+    public void ComoSuenaFindsTheHiddenLetter(string lang)
+    {
+        var game = Start("ComosuenaLT", lang, 6);
+        var activity = Game.Script<_ActividadPreguntasLetras>("ComosuenaLT." + lang);
+        var hidden = activity.keyString;
+        var right = game.Run(Key(activity.keyCorrecta), "wait 16");
+        Assert.Contains("play: ComosuenaLT." + lang + ".audioInstrucciones[0]", right);
+        Assert.Contains("text: CaracterActividad = \"" + (hidden == "BackQuote" ? "Ñ" : hidden) + "\"", right);
+        Assert.Contains("text: PalabraActividad = \"ComosuenaLT." + lang + ".HT.palabras", right);
+        Assert.Contains("sprite: ImagenActividad = ComosuenaLT." + lang + ".HT.imagenes", right);
+        Assert.Contains("play: ComosuenaLT." + lang + ".HT.audio", right);
+        Assert.Matches(@"play: ComosuenaLT\." + lang + @"\.HT\.sonidosLetra\w+\[1\][^\n]*\n(.*\n)*.*play: ComosuenaLT\." + lang + @"\.HT\.sonidosLetra", right);
+        Assert.Contains("play: ComosuenaLT." + lang + ".audioInstrucciones[7]", game.Run("wait 3", "key 1"));
+    }
+
+    [Theory]
+    [InlineData("ESP")]
+    [InlineData("ENG")]
+    public void ComoEmpiezaFindsTheFirstLetterOfTheWord(string lang)
+    {
+        var game = Start("ComoEmpieza", lang);
+        var activity = Game.Script<ActividadComoEmpieza>("ComoEmpieza." + lang);
+        var hidden = activity.keyString;
+        var right = game.Run(Key(activity.keyCorrecta), "wait 12");
+        Assert.Matches(@"play: ComoEmpieza\." + lang + @"\.audioInstrucciones\[[0-2]\]", right);
+        Assert.Contains("text: CaracterActividad = \"" + (hidden == "BackQuote" ? "Ñ" : hidden) + "\"", right);
+        Assert.Contains("text: PalabraActividad = \"ComoEmpieza." + lang + ".HT.palabras", right);
+        Assert.Contains("sprite: ImagenActividad = ComoEmpieza." + lang + ".HT.imagenes", right);
+        Assert.Contains("play: ComoEmpieza." + lang + ".HT.sonidosLetra" + (hidden == "BackQuote" ? "Nn" : hidden), right);
+        Assert.Contains("play: ComoEmpieza." + lang + ".audioInstrucciones[10]", game.Run("wait 8", "key 1"));
+    }
+
+    [Theory]
+    [InlineData("ESP")]
+    [InlineData("ENG")]
+    public void LetrasEscondidasPraisesTheHiddenLetter(string lang)
+    {
+        var game = Start("LetrasEscondidasLT", lang, 12);
+        var activity = Game.Script<_LetrasEscondidasLT>("LetrasEscondidasLT." + lang);
+        var hidden = activity.keyString;
+        var right = game.Run(Key(activity.keyCorrecta), "wait 8");
+        Assert.Matches(@"play: LetrasEscondidasLT\." + lang + @"\.audioInstrucciones\[(9|10|11)\]", right);
+        Assert.Contains("text: CaracterActividad = \"" + (hidden == "BackQuote" ? "Ñ" : hidden) + "\"", right);
+        Assert.Contains("play: LetrasEscondidasLT." + lang + ".HT.sfx", right);
+        Assert.Contains("text: PalabraActividad = \"LetrasEscondidasLT." + lang + ".HT.palabras", right);
+        Assert.Contains("sprite: ImagenActividad = LetrasEscondidasLT." + lang + ".HT.imagenes", right);
+    }
+
+    [Theory]
+    [InlineData("ESP")]
+    [InlineData("ENG")]
+    public void ObjetosEscondidosFindsTheHiddenObject(string lang)
+    {
+        var game = Start("ObjetosEscondidosLT", lang, 11);
+        var activity = Game.Script<_ActividadObjetosEscondidos>("ObjetosEscondidosLT." + lang);
+        var hidden = activity.keyString == "BackQuote" ? "Nn" : activity.keyString;
+        var right = game.Run(Key(activity.keyCorrecta), "wait 20");
+        Assert.Contains("play: ObjetosEscondidosLT." + lang + ".HT.Encontrado" + hidden + "[1]", right);
+        Assert.Contains("text: CaracterActividad = \"" + (hidden == "Nn" ? "Ñ" : hidden) + "\"", right);
+        Assert.Contains("text: PalabraActividad = \"ObjetosEscondidosLT." + lang + ".HT.palabras" + hidden, right);
+        Assert.Contains("sprite: ImagenActividad = ObjetosEscondidosLT." + lang + ".HT.imagenes" + hidden, right);
+        Assert.Contains("play: ObjetosEscondidosLT." + lang + ".HT.sfx" + hidden, right);
+    }
+}

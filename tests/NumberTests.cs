@@ -1,0 +1,41 @@
+using Xunit;
+
+// Jobs 17-18: the Números world.
+public class NumberTests
+{
+    [Theory]
+    [InlineData("ESP", "Bostezo")]
+    [InlineData("ENG", "Yawn")]
+    public void TePresentoNumerosShowsTheDigitItsWordAndImage(string lang, string word)
+    {
+        var game = LetterTests.Start("TePresentoNumeros", lang);
+        var shown = game.Run("key 1", "wait 7");
+        var activity = "TePresentoNumeros." + lang + ".";
+        Assert.Contains("text: CaracterActividad = \"1\"", shown);
+        Assert.Contains("play: " + activity + "nameN1", shown);
+        Assert.Contains("play: " + activity + "NumerosSFX[1]", shown);
+        Assert.Contains("text: PalabraActividad = \"" + word + "\"", shown);
+        Assert.Contains("sprite: ImagenActividad = " + activity + "img_numero1", shown);
+        Assert.Contains("play: " + activity + "palabras[1]", shown);
+        Assert.Contains("play: " + activity + "audioInstrucciones[0]", game.Run("key a"));
+    }
+
+    [Theory]
+    [InlineData("ESP")]
+    [InlineData("ENG")]
+    public void NumerosEscondidosFindsTheHiddenNumber(string lang)
+    {
+        var game = LetterTests.Start("NumerosEscondidos", lang);
+        var hidden = Game.Script<_actividadNumerosEscondidos>("NumerosEscondidos." + lang).keyCorrecta;
+        var activity = "NumerosEscondidos." + lang + ".";
+        Assert.Contains("play: " + activity + "audiosNombreNumeros[" + hidden + "]", game.Shown);
+        var right = game.Run("key " + hidden, "wait 8");
+        Assert.Matches(@"play: " + activity.Replace(".", @"\.") + @"audiosInstrucciones\[[0-2]\]", right);
+        Assert.Contains("text: CaracterActividad = \"" + hidden + "\"", right);
+        Assert.Contains("sprite: ImagenActividad = " + activity + "sprites[" + hidden + "]", right);
+        Assert.Contains("text: PalabraActividad = \"" + activity + "palabras[" + hidden + "]\"", right);
+        Assert.Contains("play: " + activity + "audiosSFX[" + hidden + "]", right);
+        Assert.Contains("play: " + activity + "audiosPalabras[" + hidden + "]", right);
+        Assert.Contains("play: " + activity + "audiosInstrucciones[7]", game.Run("wait 8", "key a"));
+    }
+}

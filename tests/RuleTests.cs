@@ -1,0 +1,118 @@
+using System.Linq;
+using System.Text.RegularExpressions;
+using UnityEngine;
+using Xunit;
+
+// The rules that the activities rest on.
+public class RuleTests
+{
+    // G (index 14, middle row): H is further right, F further left, Q a row higher, Z a row lower.
+    [Theory]
+    [InlineData("ComosuenaLT", 5, 6, 2, 3)]
+    [InlineData("ComoEmpieza", 5, 6, 7, 8)]
+    [InlineData("LetrasEscondidasLT", 5, 6, 2, 3)]
+    [InlineData("ObjetosEscondidosLT", 5, 6, 2, 3)]
+    public void WrongLettersHintTheSideAndTheRow(string activity, int left, int right, int higher, int lower)
+    {
+        var game = LetterTests.Start(activity, "ESP", 12);
+        var script = (MonoBehaviour)Player.Find(activity + ".ESP").GetComponents<MonoBehaviour>()[0];
+        foreach (var (key, hint) in new[] { ("h", left), ("f", right), ("z", higher), ("q", lower) })
+        {
+            foreach (var (field, value) in new (string, object)[] { ("keyCorrecta", 14), ("filacorrecta", 2), ("intentos", 3), ("keyString", "G") })
+            {
+                script.GetType().GetField(field).SetValue(script, value);
+            }
+            var said = game.Run("key " + key, "wait 6");
+            var instructions = Regex.Matches(said, @"play: " + activity + @"\.ESP\.audioInstrucciones\[(\d+)\]").Select(m => int.Parse(m.Groups[1].Value));
+            Assert.Equal(new[] { 4, hint }, instructions);
+        }
+    }
+
+    [Theory]
+    [InlineData(5, "7", 5)]
+    [InlineData(5, "2", 6)]
+    [InlineData(5, "0", 5)]
+    [InlineData(0, "9", 6)]
+    public void WrongNumbersHintTheSideWithZeroAtTheRight(int hidden, string key, int hint)
+    {
+        var game = LetterTests.Start("NumerosEscondidos", "ESP", 4);
+        Game.Script<_actividadNumerosEscondidos>("NumerosEscondidos.ESP").keyCorrecta = hidden;
+        var said = game.Run("key " + key, "wait 5");
+        var instructions = Regex.Matches(said, @"play: NumerosEscondidos\.ESP\.audiosInstrucciones\[(\d+)\]").Select(m => int.Parse(m.Groups[1].Value));
+        Assert.Equal(new[] { 4, hint }, instructions);
+    }
+
+    [Fact]
+    public void FormemosLetrasReadsEveryLetterAndDotsThatMakeNone()
+    {
+        var game = LetterTests.Start("FormemosLetrasPK", "ESP");
+        for (var letter = 0; letter < PerkinsTests.Letters.Length; letter++)
+        {
+            Assert.Contains("play: FormemosLetrasPK.ESP.audiosLetras[" + letter + "]", game.Run(PerkinsTests.Dots(PerkinsTests.Letters[letter]), "key return"));
+        }
+        Assert.Contains("play: FormemosLetrasPK.ESP.audiosLetras[27]", game.Run(PerkinsTests.Dots("26"), "key return"));
+        Assert.Contains("play: FormemosLetrasPK.ESP.audiosLetras[0]", game.Run(PerkinsTests.Dots("1"), "key return"));
+    }
+
+    [Fact]
+    public void FormemosNumerosReadsEveryNumberAndDotsThatMakeNone()
+    {
+        var game = LetterTests.Start("TePresentoNumerosPK", "ESP");
+        var order = new[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 0 };
+        for (var i = 0; i < order.Length; i++)
+        {
+            Assert.Contains("play: TePresentoNumerosPK.ESP.audiosLetras[" + i + "]", game.Run(PerkinsTests.Dots(PerkinsTests.Numbers[order[i]]), "key return"));
+        }
+        Assert.Contains("play: TePresentoNumerosPK.ESP.audiosLetras[10]", game.Run(PerkinsTests.Dots("1356"), "key return"));
+    }
+
+    static string DotsShown(string said, string machine)
+    {
+        said = said.Substring(said.IndexOf("Instrucciones[4]"));
+        return string.Concat(Regex.Matches(said, @"sprite: " + machine + @"\.boton(\d) = " + machine + @"\.spritesON").Select(m => m.Groups[1].Value));
+    }
+
+    [Fact]
+    public void LetrasEscondidasShowsTheDotsOfEveryLetterAfterAWrongAnswer()
+    {
+        var game = LetterTests.Start("LetrasEscondidasPK", "ESP");
+        var script = Game.Script<LetrasEscondidasPK>("LetrasEscondidasPK.ESP");
+        for (var letter = 0; letter < PerkinsTests.Letters.Length; letter++)
+        {
+            script.keyCorrecta = letter;
+            var said = game.Run(PerkinsTests.Dots(PerkinsTests.Letters[(letter + 1) % 27]), "key return", "wait 14");
+            Assert.Equal(PerkinsTests.Letters[letter], DotsShown(said, "WorldSelection.maquinaPKletrasEscondidasESP"));
+        }
+    }
+
+    [Fact]
+    public void NumerosEscondidosShowsTheDotsOfEveryNumberAfterAWrongAnswer()
+    {
+        var game = LetterTests.Start("NumerosEscondidosPK", "ESP");
+        var script = Game.Script<NumerosEscondidosPK>("NumerosEscondidosPK.ESP");
+        for (var number = 0; number < 10; number++)
+        {
+            script.keyCorrecta = number;
+            var said = game.Run(PerkinsTests.Dots(PerkinsTests.Numbers[(number + 1) % 10]), "key return", "wait 14");
+            Assert.Equal(PerkinsTests.Numbers[number], DotsShown(said, "WorldSelection.maquinaPkNumerosEscondidosESP"));
+        }
+    }
+
+    [Fact]
+    public void EnyeIsALetterInSpanishOnly()
+    {
+        var spanish = LetterTests.Start("TePresentoSonidos", "ESP");
+        Assert.Contains("text: CaracterActividad = \"Ñ\"", spanish.Run("key `", "wait 6"));
+        Assert.Contains("play: TePresentoSonidos.ESP.HT.sonidosLetraNn", spanish.Shown);
+        var english = LetterTests.Start("TePresentoSonidos", "ENG");
+        var said = english.Run("key `");
+        Assert.Contains("play: TePresentoSonidos.ENG.Instrucciones[0]", said);
+        Assert.DoesNotContain("Nn", said);
+        var hidden = LetterTests.Start("ComosuenaLT", "ESP", 6);
+        var script = Game.Script<_ActividadPreguntasLetras>("ComosuenaLT.ESP");
+        script.keyCorrecta = 19;
+        script.keyString = "BackQuote";
+        Assert.Contains("text: CaracterActividad = \"Ñ\"", hidden.Run("key `", "wait 8"));
+        Assert.Contains("play: ComosuenaLT.ESP.HT.sonidosLetraNn", hidden.Shown);
+    }
+}
