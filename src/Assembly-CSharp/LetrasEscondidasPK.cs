@@ -98,16 +98,6 @@ public class LetrasEscondidasPK : MonoBehaviour {
 				audioLogic.audioSonando = audiosLetras [keyCorrecta];
 				audiosLetras [keyCorrecta].PlayDelayed (Instrucciones[Random.Range(0,3)].clip.length+ 1f);
 				tareas.Nueva (Instrucciones[Random.Range(0,3)].clip.length+ audiosLetras [keyCorrecta].clip.length +1.5f, getRandomNumber);
-
-				if (!idioma.isESP) {
-					Instrucciones[4].Play();
-					audiosLetras [keyCorrecta].PlayDelayed (Instrucciones[4].clip.length +.5f);
-                    audioLogic.audioSonando = Instrucciones[5];
-                    Instrucciones[5].PlayDelayed(Instrucciones[4].clip.length + audiosLetras[keyCorrecta].clip.length + .5f);
-					tareas.Nueva(Instrucciones[4].clip.length+ audiosLetras [keyCorrecta].clip.length +Instrucciones[5].clip.length+1.5f, getPuntosCorrectos);
-					tareas.Nueva (Instrucciones[4].clip.length +audiosLetras [keyCorrecta].clip.length+Instrucciones[5].clip.length + waitTime, getRandomNumber);
-					Debug.Log ("incorrecto");
-				}
 			}
 
 			if (keyPressed != keyCorrecta) {
@@ -428,7 +418,7 @@ public class LetrasEscondidasPK : MonoBehaviour {
 		}
 
 		if (keyCorrecta == 10) {
-			tareas.Nueva (0.5f, changePunto2);
+			tareas.Nueva (0.5f, changePunto1);
 			tareas.Nueva (1.5f, changePunto3);
 		}
 
@@ -539,7 +529,7 @@ public class LetrasEscondidasPK : MonoBehaviour {
 
 		if (keyCorrecta == 26) {
 			tareas.Nueva (0.5f, changePunto1);
-			tareas.Nueva (1.5f, changePunto2);
+			tareas.Nueva (1.5f, changePunto3);
 			tareas.Nueva (2.5f, changePunto5);
 			tareas.Nueva (3.5f, changePunto6);
 		}
