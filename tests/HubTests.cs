@@ -137,6 +137,22 @@ public class HubTests
     }
 
     [Fact]
+    public void KeyboardReturnStartsTheSelectedPerkinsActivity()
+    {
+        var game = new Game();
+        game.Run("key tab", "key tab", "key tab", "key return");
+        Assert.True(Game.Script<Dropdown_UILetras>("MenuPerkins").isOpen);
+        var selected = game.Run("key tab", "key tab");
+        Assert.Contains("selected: PuntosEscondidosPK", selected);
+        Assert.Contains("play: NavegacionTeclado.HoverSoundsESP[19]", selected);
+        var started = game.Run("key return", "wait 15");
+        Assert.Contains("text: TituloActividad = \"Puntos escondidos\"", started);
+        Assert.Contains("on: WorldSelection.maquinaPerkinsPtos", started);
+        Assert.Contains("play: PuntosEscondidosPK.IntroActividadESP", started);
+        Assert.True(Game.Script<_PuntosEscondidosBR>("PuntosEscondidosPK.ESP").enabled);
+    }
+
+    [Fact]
     public void KeyboardGoesPastTheLastActivityToTheNextWorld()
     {
         var game = new Game();

@@ -657,6 +657,10 @@ public class NavegacionTeclado : MonoBehaviour, IEventSystemHandler
     {
 
         tareas.Nueva(0.0f, CerrarMenu);
+        if (mundoTAB == 3)
+        {
+            mundoTAB = 4;
+        }
         switch (ActividadTAB)
         {
             
