@@ -1,4 +1,6 @@
+using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
@@ -217,6 +219,24 @@ public class HubTests
         Assert.Contains("url: http://www.apache.org/licenses/LICENSE-2.0", links);
         Assert.Contains("url: https://opensource.org/licenses/mit-license.php", links);
         Assert.Contains("url: https://unity3d.com/legal/terms-of-service", links);
+    }
+
+    [Fact]
+    public void LinkPluginOpensEveryAddressThatLinkImportsInANewWindow()
+    {
+        var folder = new DirectoryInfo(System.AppContext.BaseDirectory);
+        while (!Directory.Exists(Path.Combine(folder.FullName, "src", "Assembly-CSharp")))
+        {
+            folder = folder.Parent;
+        }
+        var scripts = Path.Combine(folder.FullName, "src", "Assembly-CSharp");
+        var plugin = File.ReadAllText(Path.Combine(scripts, "Link.jslib"));
+        Assert.Contains("mergeInto(LibraryManager.library", plugin);
+        foreach (Match imported in Regex.Matches(File.ReadAllText(Path.Combine(scripts, "Link.cs")), @"extern void (\w+)\(string (\w+)\)"))
+        {
+            var name = imported.Groups[1].Value;
+            Assert.Matches(name + @": function \((\w+)\) {\s*window.open\(UTF8ToString\(\1\), ""_blank""\);", plugin);
+        }
     }
 
     [Fact]
