@@ -116,3 +116,31 @@ public class RuleTests
         Assert.Contains("play: ComosuenaLT.ESP.HT.sonidosLetraNn", hidden.Shown);
     }
 }
+
+public class LastInstructionTests
+{
+    // What the last-instruction button replays while each activity waits for an answer.
+    [Theory]
+    [InlineData("TePresentoSonidos", 3, "TePresentoSonidos.IntroActividad{0}")]
+    [InlineData("ComosuenaLT", 6, "ComosuenaLT.{0}.HT.sonidosLetra")]
+    [InlineData("ComoEmpieza", 3, "ComoEmpieza.{0}.HT.audioP")]
+    [InlineData("TePresentoNombres", 3, "TePresentoNombres.IntroActividad{0}")]
+    [InlineData("LetrasEscondidasLT", 12, "LetrasEscondidasLT.{0}.audioInstrucciones[8]")]
+    [InlineData("ObjetosEscondidosLT", 11, "ObjetosEscondidosLT.{0}.HT.articulo")]
+    [InlineData("TePresentoNumeros", 3, "TePresentoNumeros.IntroActividad{0}")]
+    [InlineData("NumerosEscondidos", 3, "NumerosEscondidos.{0}.audiosNombreNumeros")]
+    [InlineData("ExploracionMaquina", 3, "ExploracionMaquina.IntroActividad{0}")]
+    [InlineData("PuntosEscondidosPK", 3, "PuntosEscondidosPK.{0}.audiosPuntos")]
+    [InlineData("FormemosLetrasPK", 3, "FormemosLetrasPK.IntroActividad{0}")]
+    [InlineData("LetrasEscondidasPK", 3, "LetrasEscondidasPK.{0}.audiosLetras")]
+    [InlineData("TePresentoNumerosPK", 3, "TePresentoNumerosPK.IntroActividad{0}")]
+    [InlineData("NumerosEscondidosPK", 3, "NumerosEscondidosPK.{0}.NumerosNombres")]
+    public void LastInstructionReplaysWhatTheActivityAsked(string activity, float wait, string replayed)
+    {
+        foreach (var lang in new[] { "ESP", "ENG" })
+        {
+            var game = LetterTests.Start(activity, lang, wait);
+            Assert.Contains("play: " + string.Format(replayed, lang), game.Run("click UltimaInstruccion"));
+        }
+    }
+}
