@@ -117,10 +117,13 @@ public static class Scenes
         creditos.pantallaCreditos.SetActive(false);
         creditos.pantallaCreditosEng.SetActive(false);
         var links = new GameObject("OpenURL").AddComponent<OpenURL>();
-        MakeButton("Zentavel", creditos.pantallaCreditos).onClick.AddListener(links.openZentavel);
-        MakeButton("Apache", creditos.pantallaCreditos).onClick.AddListener(links.OpenApache);
-        MakeButton("MIT", creditos.pantallaCreditos).onClick.AddListener(links.OpenMIT);
-        MakeButton("Unity", creditos.pantallaCreditos).onClick.AddListener(links.OpenUnity);
+        foreach (var screen in new[] { creditos.pantallaCreditos, creditos.pantallaCreditosEng })
+        {
+            MakeButton("Zentavel", screen).onClick.AddListener(links.openZentavel);
+            MakeButton("Apache", screen).onClick.AddListener(links.OpenApache);
+            MakeButton("MIT", screen).onClick.AddListener(links.OpenMIT);
+            MakeButton("Unity", screen).onClick.AddListener(links.OpenUnity);
+        }
         MakeButton("CerrarApp").gameObject.AddComponent<CerrarBTN>();
         MakeButton("UltimaInstruccion").gameObject.AddComponent<BotonUltimaInstruccion>();
         var test = new GameObject("testAudioSource").AddComponent<testAudioSource>();

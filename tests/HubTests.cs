@@ -210,11 +210,13 @@ public class HubTests
         Assert.Equal(1, Game.Script<CanalAudioActividades>("CanalAudioActividades").audioSonando.volume);
     }
 
-    [Fact]
-    public void CreditLinksOpenTheirAddresses()
+    [Theory]
+    [InlineData("ESPlang")]
+    [InlineData("ENGlang")]
+    public void CreditLinksOpenTheirAddresses(string lang)
     {
         var game = new Game();
-        var links = game.Run("click Creditos", "click Zentavel", "click Apache", "click MIT", "click Unity");
+        var links = game.Run("click " + lang, "click Creditos", "click Zentavel", "click Apache", "click MIT", "click Unity");
         Assert.Contains("url: http://www.zentavel.cl/", links);
         Assert.Contains("url: http://www.apache.org/licenses/LICENSE-2.0", links);
         Assert.Contains("url: https://opensource.org/licenses/mit-license.php", links);

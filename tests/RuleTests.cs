@@ -72,29 +72,19 @@ public class RuleTests
         return string.Concat(Regex.Matches(said, @"sprite: " + machine + @"\.boton(\d) = " + machine + @"\.spritesON").Select(m => m.Groups[1].Value));
     }
 
-    [Fact]
-    public void LetrasEscondidasShowsTheDotsOfEveryLetterAfterAWrongAnswer()
+    [Theory]
+    [InlineData("LetrasEscondidasPK", "maquinaPKletrasEscondidasESP")]
+    [InlineData("NumerosEscondidosPK", "maquinaPkNumerosEscondidosESP")]
+    public void HiddenPerkinsAnswersShowTheirDotsAfterAWrongAnswer(string activity, string machine)
     {
-        var game = LetterTests.Start("LetrasEscondidasPK", "ESP");
-        var script = Game.Script<LetrasEscondidasPK>("LetrasEscondidasPK.ESP");
-        for (var letter = 0; letter < PerkinsTests.Letters.Length; letter++)
+        var game = LetterTests.Start(activity, "ESP");
+        var script = Player.Find(activity + ".ESP").GetComponents<MonoBehaviour>()[0];
+        var dots = activity == "LetrasEscondidasPK" ? PerkinsTests.Letters : PerkinsTests.Numbers;
+        for (var hidden = 0; hidden < dots.Length; hidden++)
         {
-            script.keyCorrecta = letter;
-            var said = game.Run(PerkinsTests.Dots(PerkinsTests.Letters[(letter + 1) % 27]), "key return", "wait 14");
-            Assert.Equal(PerkinsTests.Letters[letter], DotsShown(said, "WorldSelection.maquinaPKletrasEscondidasESP"));
-        }
-    }
-
-    [Fact]
-    public void NumerosEscondidosShowsTheDotsOfEveryNumberAfterAWrongAnswer()
-    {
-        var game = LetterTests.Start("NumerosEscondidosPK", "ESP");
-        var script = Game.Script<NumerosEscondidosPK>("NumerosEscondidosPK.ESP");
-        for (var number = 0; number < 10; number++)
-        {
-            script.keyCorrecta = number;
-            var said = game.Run(PerkinsTests.Dots(PerkinsTests.Numbers[(number + 1) % 10]), "key return", "wait 14");
-            Assert.Equal(PerkinsTests.Numbers[number], DotsShown(said, "WorldSelection.maquinaPkNumerosEscondidosESP"));
+            script.GetType().GetField("keyCorrecta").SetValue(script, hidden);
+            var said = game.Run(PerkinsTests.Dots(dots[(hidden + 1) % dots.Length]), "key return", "wait 14");
+            Assert.Equal(dots[hidden], DotsShown(said, "WorldSelection." + machine));
         }
     }
 
