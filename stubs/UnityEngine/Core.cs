@@ -34,7 +34,6 @@ namespace UnityEngine
             return w;
         }
 
-        public static float value => (Next() & 0x7FFFFF) / (float)0x7FFFFF;
 
         public static int Range(int minInclusive, int maxExclusive)
         {
@@ -49,7 +48,7 @@ namespace UnityEngine
 
         public static float Range(float minInclusive, float maxInclusive)
         {
-            return minInclusive + (maxInclusive - minInclusive) * value;
+            return minInclusive + (maxInclusive - minInclusive) * ((Next() & 0x7FFFFF) / (float)0x7FFFFF);
         }
     }
 

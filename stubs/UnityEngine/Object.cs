@@ -102,9 +102,9 @@ namespace UnityEngine
         {
             foreach (RequireComponent need in type.GetCustomAttributes(typeof(RequireComponent), true))
             {
-                if (!components.Any(need.m_Type0.IsInstanceOfType))
+                if (!components.Any(need.type.IsInstanceOfType))
                 {
-                    AddComponent(need.m_Type0);
+                    AddComponent(need.type);
                 }
             }
             var component = (Component)Activator.CreateInstance(type);
@@ -251,11 +251,11 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
     public sealed class RequireComponent : Attribute
     {
-        public Type m_Type0;
+        public readonly Type type;
 
         public RequireComponent(Type requiredComponent)
         {
-            m_Type0 = requiredComponent;
+            type = requiredComponent;
         }
     }
 }
