@@ -49,6 +49,7 @@ public class LetterTests
         var game = Start("ComosuenaLT", lang, 6);
         var activity = Game.Script<_ActividadPreguntasLetras>("ComosuenaLT." + lang);
         var hidden = activity.keyString;
+        Assert.Contains("play: ComosuenaLT." + lang + ".HT.sonidosLetra" + (hidden == "BackQuote" ? "Nn" : hidden) + "[1]", game.Shown);
         var right = game.Run(Key(activity.keyCorrecta), "wait 16");
         Assert.Contains("play: ComosuenaLT." + lang + ".audioInstrucciones[0]", right);
         Assert.Contains("text: CaracterActividad = \"" + (hidden == "BackQuote" ? "Ñ" : hidden) + "\"", right);
@@ -59,6 +60,18 @@ public class LetterTests
         Assert.Contains("play: ComosuenaLT." + lang + ".audioInstrucciones[7]", game.Run("wait 3", "key 1"));
     }
 
+    [Fact]
+    public void ComoSuenaBringsANewLetterAfterThreeMisses()
+    {
+        var game = Start("ComosuenaLT", "ESP", 6);
+        var activity = Game.Script<_ActividadPreguntasLetras>("ComosuenaLT.ESP");
+        var hidden = activity.keyCorrecta;
+        game.Run(Key((hidden + 1) % 26), "wait 6", Key((hidden + 1) % 26), "wait 6");
+        var third = game.Run(Key((hidden + 1) % 26), "wait 4");
+        Assert.Contains("play: ComosuenaLT.ESP.audioInstrucciones[8]", third);
+        Assert.Contains("play: ComosuenaLT.ESP.HT.sonidosLetra", third);
+    }
+
     [Theory]
     [InlineData("ESP")]
     [InlineData("ENG")]
@@ -67,6 +80,7 @@ public class LetterTests
         var game = Start("ComoEmpieza", lang);
         var activity = Game.Script<ActividadComoEmpieza>("ComoEmpieza." + lang);
         var hidden = activity.keyString;
+        Assert.Contains("play: ComoEmpieza." + lang + ".HT.audioP" + (hidden == "BackQuote" ? "Nn" : hidden) + "[1]", game.Shown);
         var right = game.Run(Key(activity.keyCorrecta), "wait 12");
         Assert.Matches(@"play: ComoEmpieza\." + lang + @"\.audioInstrucciones\[[0-2]\]", right);
         Assert.Contains("text: CaracterActividad = \"" + (hidden == "BackQuote" ? "Ñ" : hidden) + "\"", right);
@@ -84,6 +98,7 @@ public class LetterTests
         var game = Start("LetrasEscondidasLT", lang, 12);
         var activity = Game.Script<_LetrasEscondidasLT>("LetrasEscondidasLT." + lang);
         var hidden = activity.keyString;
+        Assert.Matches(@"audioInstrucciones\[8\][^\n]*\n(.*\n)*.*sonidosLetra\w+\[1\][^\n]*\n(.*\n)*.*audioInstrucciones\[1\][^\n]*\n(.*\n)*.*audioP", game.Shown);
         var right = game.Run(Key(activity.keyCorrecta), "wait 8");
         Assert.Matches(@"play: LetrasEscondidasLT\." + lang + @"\.audioInstrucciones\[(9|10|11)\]", right);
         Assert.Contains("text: CaracterActividad = \"" + (hidden == "BackQuote" ? "Ñ" : hidden) + "\"", right);
@@ -100,6 +115,7 @@ public class LetterTests
         var game = Start("ObjetosEscondidosLT", lang, 11);
         var activity = Game.Script<_ActividadObjetosEscondidos>("ObjetosEscondidosLT." + lang);
         var hidden = activity.keyString == "BackQuote" ? "Nn" : activity.keyString;
+        Assert.Matches(@"HT\.articulo" + hidden + @"\[1\][^\n]*\n(.*\n)*.*HT\.audioP" + hidden + @"\[1\][^\n]*\n(.*\n)*.*HT\.Escondido" + hidden, game.Shown);
         var right = game.Run(Key(activity.keyCorrecta), "wait 20");
         Assert.Contains("play: ObjetosEscondidosLT." + lang + ".HT.Encontrado" + hidden + "[1]", right);
         Assert.Contains("text: CaracterActividad = \"" + (hidden == "Nn" ? "Ñ" : hidden) + "\"", right);
