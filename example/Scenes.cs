@@ -75,10 +75,16 @@ public static class Scenes
         Player.Register(Hub, BuildHub);
     }
 
-    static void BuildIntro()
+    static void Begin()
     {
         shared = new Dictionary<string, object>();
         single = new Dictionary<Type, object>();
+        scripts = new List<MonoBehaviour>();
+    }
+
+    static void BuildIntro()
+    {
+        Begin();
         var menu = new GameObject("MainMenu").AddComponent<MainMenu>();
         menu.rabito = new GameObject("Rabito");
         menu.startBTN = MakeButton("Start");
@@ -90,9 +96,7 @@ public static class Scenes
 
     static void BuildHub()
     {
-        shared = new Dictionary<string, object>();
-        single = new Dictionary<Type, object>();
-        scripts = new List<MonoBehaviour>();
+        Begin();
         Single<EventSystem>("EventSystem");
         Single<AudioLogic>("AudioLogic").currentAudio = Source("AudioLogic", true);
         Single<AuLogic_IntroActividades>("AuLogic_IntroActividades").audioSonando = Source("AuLogic_IntroActividades", true);
@@ -134,8 +138,8 @@ public static class Scenes
         Share(Make<TMP_Text>("PalabraActividad"), "PalabraActividad", "palabraActividad", "caracterNombre", "currentText", "currentPalabraText");
         Share(Make<TMP_Text>("TituloActividad"), "TextoActividad", "tituloActividad");
         Share(Make<TMP_Text>("CajaSugerencias"), "Sugerencias", "sugerencias", "sugerenciasCuadro", "cajaSugerencias");
-        Share(Find("CerrarApp").GetComponent<Button>(), "BotonCerrar", "botonCerrarApp");
-        Share(Find("UltimaInstruccion").GetComponent<Button>(), "UltimaInstruccionBTN", "ultimaInstruccionBTN", "ultimaInstruccion");
+        Share(Player.Find("CerrarApp").GetComponent<Button>(), "BotonCerrar", "botonCerrarApp");
+        Share(Player.Find("UltimaInstruccion").GetComponent<Button>(), "UltimaInstruccionBTN", "ultimaInstruccionBTN", "ultimaInstruccion");
 
         var menus = Worlds.Select(MakeMenu).ToList();
         MakeMenu("Braille");
@@ -283,11 +287,6 @@ public static class Scenes
         }
     }
 
-    static GameObject Find(string name)
-    {
-        return Player.objects.First(g => g.name == name);
-    }
-
     // The scene's references: shared objects by field name, one-of-a-kind scripts by type, activities by name, and
     // new engine objects for the rest.
     static void Wire(Component owner)
@@ -312,8 +311,8 @@ public static class Scenes
     static object Activity(FieldInfo field)
     {
         var lang = field.Name.EndsWith("ENG", StringComparison.OrdinalIgnoreCase) ? "ENG" : "ESP";
-        var candidates = scripts?.Where(s => s.GetType() == field.FieldType && s.name.EndsWith(lang)).ToList();
-        if (candidates == null || candidates.Count == 0)
+        var candidates = scripts.Where(s => s.GetType() == field.FieldType && s.name.EndsWith(lang)).ToList();
+        if (candidates.Count == 0)
         {
             return null;
         }
@@ -385,7 +384,7 @@ public static class Scenes
 
     static AudioSource Source(string name, bool own)
     {
-        var source = own ? Find(name).AddComponent<AudioSource>() : Make<AudioSource>(name);
+        var source = own ? Player.Find(name).AddComponent<AudioSource>() : Make<AudioSource>(name);
         source.clip = new AudioClip { name = name, length = ClipLength };
         return source;
     }
