@@ -124,6 +124,7 @@ public class HubTests
     public void KeyboardStepsThroughWorldsAndActivities()
     {
         var game = new Game();
+        game.Run("key tab", "key tab", "key tab");
         var world = game.Run("key tab");
         Assert.Contains("selected: Letras", world);
         Assert.Contains("play: NavegacionTeclado.HoverSoundsESP[0]", world);
@@ -135,7 +136,8 @@ public class HubTests
         var started = game.Run("key return", "wait 3");
         Assert.Contains("text: TituloActividad = \"¿Cómo suena?\"", started);
         Assert.Contains("play: ComosuenaLT.IntroActividadESP", started);
-        Assert.True(Game.Script<_ActividadPreguntasLetras>("ComosuenaLT.ESP").enabled);
+        var scripts = Game.Script<NavegacionTeclado>("NavegacionTeclado")._Scripts;
+        Assert.Equal(new[] { "ComosuenaLT.ESP" }, scripts.Where(s => s.enabled).Select(s => s.name));
     }
 
     [Fact]
@@ -186,7 +188,9 @@ public class HubTests
         Assert.Contains("on: CerrarApp", closed);
         Assert.Equal(1, AudioListener.volume);
         game.Run("click ENGlang", "wait 3");
-        Assert.Contains("on: PantallaAyudascript.Pagina1eng", game.Run("click Ayuda"));
+        var english = game.Run("click Ayuda");
+        Assert.Contains("on: PantallaAyudascript.pantallaactualeng", english);
+        Assert.Contains("on: PantallaAyudascript.Pagina1eng", english);
     }
 
     [Theory]

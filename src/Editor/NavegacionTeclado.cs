@@ -105,12 +105,12 @@ public class NavegacionTeclado : MonoBehaviour, IEventSystemHandler
     private void CambioMundoTab()
     {
       
-       if (mundoTAB <= 4)
+       if (mundoTAB <= 3)
         {
             mundoTAB ++;
             
         }
-       if (mundoTAB  > 4) { 
+       if (mundoTAB  > 3) { 
             mundoTAB =1; 
             
          }
@@ -1077,6 +1077,7 @@ public class NavegacionTeclado : MonoBehaviour, IEventSystemHandler
         ActividadTAB = 0;
         EventSystem.current.SetSelectedGameObject(null);
         Debug.Log("activando scripts");
+        Desactivar();
         foreach(var script in _Scripts)
         {
             _Scripts[worldManager.actividadID].enabled =true;

@@ -485,6 +485,11 @@ public class PantallaAyudascript : MonoBehaviour
 
     public void ActivarObjeto()
     {
+        if (!idioma.isESP)
+        {
+            ActivarObjetoeng();
+            return;
+        }
         pantallaActual.SetActive(true);
         numeroPantalla = 1;
         botonCerrarApp.gameObject.SetActive(false);
