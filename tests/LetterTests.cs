@@ -4,9 +4,9 @@ using Xunit;
 // Jobs 12-16: the Letras world.
 public class LetterTests
 {
-    public static Game Start(string activity, string lang, float seconds = 3)
+    public static Game Start(string activity, string lang, float seconds = 3, int seed = 1)
     {
-        var game = new Game();
+        var game = new Game(seed: seed);
         if (lang == "ENG")
         {
             game.Run("click ENGlang", "wait 3");
@@ -58,18 +58,6 @@ public class LetterTests
         Assert.Contains("play: ComosuenaLT." + lang + ".HT.audio", right);
         Assert.Matches(@"play: ComosuenaLT\." + lang + @"\.HT\.sonidosLetra\w+\[1\][^\n]*\n(.*\n)*.*play: ComosuenaLT\." + lang + @"\.HT\.sonidosLetra", right);
         Assert.Contains("play: ComosuenaLT." + lang + ".audioInstrucciones[7]", game.Run("wait 3", "key 1"));
-    }
-
-    [Fact]
-    public void ComoSuenaBringsANewLetterAfterThreeMisses()
-    {
-        var game = Start("ComosuenaLT", "ESP", 6);
-        var activity = Game.Script<_ActividadPreguntasLetras>("ComosuenaLT.ESP");
-        var hidden = activity.keyCorrecta;
-        game.Run(Key((hidden + 1) % 26), "wait 6", Key((hidden + 1) % 26), "wait 6");
-        var third = game.Run(Key((hidden + 1) % 26), "wait 4");
-        Assert.Contains("play: ComosuenaLT.ESP.audioInstrucciones[8]", third);
-        Assert.Contains("play: ComosuenaLT.ESP.HT.sonidosLetra", third);
     }
 
     [Theory]

@@ -45,6 +45,7 @@ public class PerkinsTests
         var activity = "PuntosEscondidosPK." + lang + ".";
         var hidden = script.keyCorrecta;
         Assert.Contains("play: " + activity + "audiosPuntos[" + hidden + "]", game.Shown);
+        game.Run("click UltimaInstruccion", "wait 3", "key space", "wait 3");
         var right = game.Run("key " + "fdsjkl"[hidden], "wait 3");
         Assert.Contains("sprite: " + activity + "UIPuntos[" + hidden + "] = " + activity + "puntos[" + hidden + "]", right);
         Assert.Matches(@"play: PuntosEscondidosPK\." + lang + @"\.audiosInstrucciones\[[0-2]\]", right);

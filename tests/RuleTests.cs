@@ -29,6 +29,39 @@ public class RuleTests
     }
 
     [Theory]
+    [InlineData("ComosuenaLT", "audioInstrucciones[8]")]
+    [InlineData("ComoEmpieza", "audioInstrucciones[11]")]
+    [InlineData("LetrasEscondidasLT", "audioInstrucciones[8]")]
+    [InlineData("ObjetosEscondidosLT", "HT.articulo")]
+    public void ThreeMissesBringANewLetter(string activity, string newLetter)
+    {
+        var game = LetterTests.Start(activity, "ESP", 12);
+        var script = Player.Find(activity + ".ESP").GetComponents<MonoBehaviour>()[0];
+        var wrong = LetterTests.Key(((int)script.GetType().GetField("keyCorrecta").GetValue(script) + 1) % 27);
+        game.Run(wrong, "wait 6", wrong, "wait 6");
+        Assert.Contains("play: " + activity + ".ESP." + newLetter, game.Run(wrong, "wait 4"));
+    }
+
+    // M is the 27th key of the scene's table, Z the 27th letter of the Perkins activity.
+    [Theory]
+    [InlineData("ComosuenaLT", 6)]
+    [InlineData("ObjetosEscondidosLT", 6)]
+    [InlineData("LetrasEscondidasPK", 3)]
+    public void TheLastLetterCanBeHidden(string activity, float seconds)
+    {
+        var seed = 0;
+        int hidden;
+        do
+        {
+            LetterTests.Start(activity, "ESP", seconds, ++seed);
+            var script = Player.Find(activity + ".ESP").GetComponents<MonoBehaviour>()[0];
+            hidden = (int)script.GetType().GetField("keyCorrecta").GetValue(script);
+        }
+        while (hidden != 26 && seed < 200);
+        Assert.Equal(26, hidden);
+    }
+
+    [Theory]
     [InlineData(5, "7", 5)]
     [InlineData(5, "2", 6)]
     [InlineData(5, "0", 5)]
@@ -86,6 +119,23 @@ public class RuleTests
             var said = game.Run(PerkinsTests.Dots(dots[(hidden + 1) % dots.Length]), "key return", "wait 14");
             Assert.Equal(dots[hidden], DotsShown(said, "WorldSelection." + machine));
         }
+    }
+
+    // Dot 2 alone makes no letter and no number; before, it was judged as the letter or number of index 1.
+    [Theory]
+    [InlineData("LetrasEscondidasPK")]
+    [InlineData("NumerosEscondidosPK")]
+    public void HiddenPerkinsAnswersTakeDotsThatMakeNoneAsWrong(string activity)
+    {
+        var game = LetterTests.Start(activity, "ESP");
+        var script = Player.Find(activity + ".ESP").GetComponents<MonoBehaviour>()[0];
+        var keyCorrecta = script.GetType().GetField("keyCorrecta");
+        keyCorrecta.SetValue(script, 1);
+        Assert.Contains("Instrucciones[4]", game.Run(PerkinsTests.Dots("2"), "key return", "wait 16"));
+        var dots = activity == "LetrasEscondidasPK" ? PerkinsTests.Letters : PerkinsTests.Numbers;
+        var right = game.Run(PerkinsTests.Dots(dots[(int)keyCorrecta.GetValue(script)]), "key return", "wait 3");
+        Assert.Matches(@"play: " + activity + @"\.ESP\.Instrucciones\[[0-2]\]", right);
+        Assert.DoesNotContain("Instrucciones[4]", right);
     }
 
     [Fact]

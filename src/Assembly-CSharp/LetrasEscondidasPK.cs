@@ -136,11 +136,11 @@ public class LetrasEscondidasPK : MonoBehaviour {
 		actividadCajetin.boton6.GetComponent<Image> ().sprite = (actividadCajetin.spriteOff [5]);
 
 		if (idioma.isESP) {
-			keyCorrecta = Random.Range (0, 26);
+			keyCorrecta = Random.Range (0, 27);
 		}
 
 		if (!idioma.isESP) {
-			keyCorrecta = Random.Range (0, 26);
+			keyCorrecta = Random.Range (0, 27);
 			if (keyCorrecta == 14) {
 				keyCorrecta = 2;
 			}
@@ -355,6 +355,11 @@ public class LetrasEscondidasPK : MonoBehaviour {
 		   Debug.Log (PuntoID);
 		   PuntosBool[0] = false; PuntosBool[2] = false; PuntosBool[4] = false; PuntosBool[5] = false;
 		   keyPressed = 26;
+		}
+
+		else {
+		   PuntosBool[0] = false; PuntosBool[1] = false; PuntosBool[2] = false; PuntosBool[3] = false; PuntosBool[4] = false; PuntosBool[5] = false;
+		   keyPressed = -1;
 		}
 	}
 

@@ -274,7 +274,7 @@ public class _ActividadObjetosEscondidos : MonoBehaviour
     {
         isAnswering = true;
         desactivador();
-        keyCorrecta = Random.Range(0, 26);
+        keyCorrecta = Random.Range(0, 27);
         if (keyCorrecta == 19 && idioma.isESP)
         {
             keyString = "BackQuote";

@@ -268,7 +268,7 @@ public class _ActividadPreguntasLetras : MonoBehaviour
     {
         isAnswering = true;
         desactivador();
-        keyCorrecta = Random.Range(0, 26);
+        keyCorrecta = Random.Range(0, 27);
         if (keyCorrecta == 19 && idioma.isESP)
         {
             keyString = "BackQuote";

@@ -295,6 +295,10 @@ public class NumerosEscondidosPK : MonoBehaviour
             keyPressed = 0;
             return;
         }
+        else
+        {
+            keyPressed = -1;
+        }
     }
 
     void getRandomNumber()

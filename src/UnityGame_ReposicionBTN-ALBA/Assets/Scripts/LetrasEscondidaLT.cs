@@ -120,7 +120,7 @@ public class _LetrasEscondidasLT : MonoBehaviour
             {
                 tareas.Nueva(waitTime+HTletras.lengthSFX, RandomLetra);
             }
-            if (intentos < 0 && keyCorrecta != keyIDPressed && creditos.CreditosAbierto == false && ayuda.ayudaAbierta == false)
+            if (intentos <= 0 && keyCorrecta != keyIDPressed && creditos.CreditosAbierto == false && ayuda.ayudaAbierta == false)
             {
                 tareas.Nueva(0, RandomLetra);
             }

@@ -111,6 +111,10 @@ public class _PuntosEscondidosBR : MonoBehaviour
 
                 return;
             }
+            if (Input.GetKey(KeyCode.Mouse0) || Input.GetKey(KeyCode.Mouse1) || Input.GetKey(KeyCode.Space))
+            {
+                return;
+            }
             getKeyPressed();
 
             if (intentos >= 0 && keyCorrecta == keyPressed && creditos.CreditosAbierto == false && ayuda.ayudaAbierta == false)
