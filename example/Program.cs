@@ -11,7 +11,6 @@ public static class Program
 {
     public static void Main(string[] args)
     {
-        CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
         var seed = Array.IndexOf(args, "--seed");
         if (seed >= 0 && seed + 1 < args.Length)
         {

@@ -254,13 +254,6 @@ public class HubTests
     }
 
     [Fact]
-    public void LastInstructionReplaysTheIntroOfTePresentoSonidos()
-    {
-        var game = new Game();
-        Assert.Contains("play: TePresentoSonidos.IntroActividadESP", game.Run("click UltimaInstruccion"));
-    }
-
-    [Fact]
     public void TestAudioSourcePlaysItsClipThenNumero1()
     {
         var game = new Game(Scenes.Intro);

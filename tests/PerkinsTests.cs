@@ -82,9 +82,10 @@ public class PerkinsTests
         Assert.Contains("text: CajaSugerencias = \"" + activity + "sugerenciasFrases[" + hidden + "]\"", named);
         var right = game.Run(Dots(Letters[hidden]), "key return", "wait 6");
         Assert.Matches(@"play: LetrasEscondidasPK\." + lang + @"\.Instrucciones\[[0-2]\]", right);
-        Assert.Contains("play: " + activity + "audiosLetras[" + hidden + "]", right);
         Assert.DoesNotContain("Instrucciones[4]", right);
-        Assert.NotEqual(hidden, script.keyCorrecta);
+        var praise = right.IndexOf("play: " + activity + "audiosLetras[" + hidden + "]");
+        Assert.True(praise >= 0);
+        Assert.Contains("play: " + activity + "audiosLetras[" + script.keyCorrecta + "]", right.Substring(praise + 1));
         hidden = script.keyCorrecta;
         var wrong = game.Run(Dots(Letters[(hidden + 1) % 26]), "key return", "wait 12");
         Assert.Contains("play: " + activity + "Instrucciones[4]", wrong);

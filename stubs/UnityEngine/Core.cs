@@ -45,11 +45,6 @@ namespace UnityEngine
             var pick = (long)(Next() % (ulong)Math.Abs(span));
             return (int)(span > 0 ? minInclusive + pick : minInclusive - pick);
         }
-
-        public static float Range(float minInclusive, float maxInclusive)
-        {
-            return minInclusive + (maxInclusive - minInclusive) * ((Next() & 0x7FFFFF) / (float)0x7FFFFF);
-        }
     }
 
     public static class Debug

@@ -8,13 +8,9 @@ namespace UnityEngine
 {
     public enum KeyCode
     {
-        None = 0, Backspace = 8, Tab = 9, Return = 13, Escape = 27, Space = 32, Quote = 39, Comma = 44, Minus = 45,
-        Period = 46, Slash = 47, Alpha0 = 48, Alpha1, Alpha2, Alpha3, Alpha4, Alpha5, Alpha6, Alpha7, Alpha8, Alpha9,
-        Semicolon = 59, Equals = 61, LeftBracket = 91, Backslash = 92, RightBracket = 93, BackQuote = 96,
-        A = 97, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z, Delete = 127,
-        Keypad0 = 256, Keypad1, Keypad2, Keypad3, Keypad4, Keypad5, Keypad6, Keypad7, Keypad8, Keypad9,
-        KeypadPeriod = 266, KeypadDivide, KeypadMultiply, KeypadMinus, KeypadPlus, KeypadEnter, KeypadEquals,
-        UpArrow = 273, DownArrow, RightArrow, LeftArrow, Mouse0 = 323, Mouse1, Mouse2
+        None = 0, Tab = 9, Return = 13, Space = 32, Comma = 44, Alpha0 = 48, Alpha1, Alpha2, Alpha3, Alpha4, Alpha5, Alpha6,
+        Alpha7, Alpha8, Alpha9, BackQuote = 96, A = 97, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z,
+        KeypadMinus = 269, KeypadPlus = 270, Mouse0 = 323, Mouse1
     }
 
     public static class Input
@@ -40,11 +36,6 @@ namespace UnityEngine
             return Player.held.Contains(key) || Player.down.Contains(key);
         }
 
-        public static bool GetKey(string name)
-        {
-            return GetKey(KeyFromName(name));
-        }
-
         public static KeyCode KeyFromName(string name)
         {
             if (name == null || !names.TryGetValue(name, out var key))
@@ -58,11 +49,8 @@ namespace UnityEngine
         {
             var table = new Dictionary<string, KeyCode>
             {
-                ["backspace"] = KeyCode.Backspace, ["tab"] = KeyCode.Tab, ["return"] = KeyCode.Return, ["escape"] = KeyCode.Escape,
-                ["space"] = KeyCode.Space, ["delete"] = KeyCode.Delete, ["[+]"] = KeyCode.KeypadPlus, ["[-]"] = KeyCode.KeypadMinus,
-                ["[*]"] = KeyCode.KeypadMultiply, ["[/]"] = KeyCode.KeypadDivide, ["[.]"] = KeyCode.KeypadPeriod, ["enter"] = KeyCode.KeypadEnter,
-                ["up"] = KeyCode.UpArrow, ["down"] = KeyCode.DownArrow, ["left"] = KeyCode.LeftArrow, ["right"] = KeyCode.RightArrow,
-                ["mouse 0"] = KeyCode.Mouse0, ["mouse 1"] = KeyCode.Mouse1, ["mouse 2"] = KeyCode.Mouse2
+                ["tab"] = KeyCode.Tab, ["return"] = KeyCode.Return, ["space"] = KeyCode.Space, ["[+]"] = KeyCode.KeypadPlus,
+                ["[-]"] = KeyCode.KeypadMinus, ["mouse 0"] = KeyCode.Mouse0, ["mouse 1"] = KeyCode.Mouse1
             };
             foreach (KeyCode key in Enum.GetValues(typeof(KeyCode)))
             {
@@ -70,10 +58,6 @@ namespace UnityEngine
                 if (code > 32 && code < 127)
                 {
                     table[((char)code).ToString()] = key;
-                }
-                if (key >= KeyCode.Keypad0 && key <= KeyCode.Keypad9)
-                {
-                    table["[" + (key - KeyCode.Keypad0) + "]"] = key;
                 }
             }
             return table;
