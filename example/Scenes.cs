@@ -135,7 +135,7 @@ public static class Scenes
 
         Share(Make<Image>("ImagenActividad"), "ImagenActividad", "imagenActividad", "imagenElemento", "currentImage", "CurrentImage");
         Share(Make<TMP_Text>("CaracterActividad"), "CaracterActividad", "caracterActividad", "caracterPrincipal", "currentCaracterPrincipal");
-        Share(Make<TMP_Text>("PalabraActividad"), "PalabraActividad", "palabraActividad", "caracterNombre", "currentText", "currentPalabraText");
+        Share(Make<TMP_Text>("PalabraActividad"), "PalabraActividad", "palabraActividad", "caracterNombre", "currentText");
         Share(Make<TMP_Text>("TituloActividad"), "TextoActividad", "tituloActividad");
         Share(Make<TMP_Text>("CajaSugerencias"), "Sugerencias", "sugerencias", "sugerenciasCuadro", "cajaSugerencias");
         Share(Player.Find("CerrarApp").GetComponent<Button>(), "BotonCerrar", "botonCerrarApp");

@@ -2,6 +2,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Globalization;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
@@ -42,6 +44,14 @@ public sealed class Game
         read = all.Length;
         Assert.DoesNotContain("error: ", Shown);
         return Shown;
+    }
+
+    // The game time of the first reported line that the pattern matches after its time.
+    public static float At(string shown, string pattern)
+    {
+        var line = Regex.Match(shown, @"\[([\d.]+)\] " + pattern);
+        Assert.True(line.Success, pattern);
+        return float.Parse(line.Groups[1].Value, CultureInfo.InvariantCulture);
     }
 
     public static T Script<T>(string name) where T : Component

@@ -28,6 +28,7 @@ public class LetterTests
     public void TePresentoShowsTheLetterThenItsSuggestionImageAndWord(string activity, string lang)
     {
         var game = Start(activity, lang);
+        game.Run("key ,");
         var shown = game.Run("key a", "wait 6");
         var pick = Game.Script<_actividadTePresentoSonidosLT>(activity + "." + lang).randomPicker;
         var content = activity + "." + lang + ".HT.";

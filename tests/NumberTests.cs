@@ -4,9 +4,9 @@ using Xunit;
 public class NumberTests
 {
     [Theory]
-    [InlineData("ESP", "Bostezo")]
-    [InlineData("ENG", "Yawn")]
-    public void TePresentoNumerosShowsTheDigitItsWordAndImage(string lang, string word)
+    [InlineData("ESP", "Bostezo", "Gatos")]
+    [InlineData("ENG", "Yawn", "Cats")]
+    public void TePresentoNumerosShowsTheDigitItsWordAndImage(string lang, string word, string word2)
     {
         var game = LetterTests.Start("TePresentoNumeros", lang);
         var shown = game.Run("key 1", "wait 7");
@@ -17,6 +17,8 @@ public class NumberTests
         Assert.Contains("text: PalabraActividad = \"" + word + "\"", shown);
         Assert.Contains("sprite: ImagenActividad = " + activity + "img_numero1", shown);
         Assert.Contains("play: " + activity + "palabras[1]", shown);
+        game.Run("key 2", "wait 7");
+        Assert.Equal(word2, Game.Script<TMPro.TMP_Text>("PalabraActividad").text);
         Assert.Contains("play: " + activity + "audioInstrucciones[0]", game.Run("key a"));
     }
 

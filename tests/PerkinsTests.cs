@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
@@ -45,11 +46,18 @@ public class PerkinsTests
         var activity = "PuntosEscondidosPK." + lang + ".";
         var hidden = script.keyCorrecta;
         Assert.Contains("play: " + activity + "audiosPuntos[" + hidden + "]", game.Shown);
-        game.Run("click UltimaInstruccion", "wait 3", "key space", "wait 3");
+        game.Run("click UltimaInstruccion", "wait 3", "key space", "key ,", "wait 3");
+        for (var i = 0; i < 3; i++)
+        {
+            script.audiosInstrucciones[i].clip.length = (i + 1) / 2f;
+        }
         var right = game.Run("key " + "fdsjkl"[hidden], "wait 3");
         Assert.Contains("sprite: " + activity + "UIPuntos[" + hidden + "] = " + activity + "puntos[" + hidden + "]", right);
-        Assert.Matches(@"play: PuntosEscondidosPK\." + lang + @"\.audiosInstrucciones\[[0-2]\]", right);
+        var praise = Regex.Match(right, @"play: PuntosEscondidosPK\." + lang + @"\.audiosInstrucciones\[([0-2])\]");
+        Assert.True(praise.Success);
         Assert.Contains("play: " + activity + "audiosPuntos[" + script.keyCorrecta + "]", right.Substring(right.IndexOf("audiosInstrucciones")));
+        Assert.Equal(Game.At(right, Regex.Escape(praise.Value)) + (int.Parse(praise.Groups[1].Value) + 1) / 2f + 0.5f,
+            Game.At(right, Regex.Escape("play: " + activity + "audiosPuntos[")), 0.05);
         Assert.Contains("play: " + activity + "audiosInstrucciones[4]", game.Run("key " + "fdsjkl"[(script.keyCorrecta + 1) % 6]));
         Assert.Contains("play: " + activity + "audiosInstrucciones[6]", game.Run("wait 4", "key q"));
     }
@@ -114,9 +122,16 @@ public class PerkinsTests
         var activity = "NumerosEscondidosPK." + lang + ".";
         var hidden = script.keyCorrecta;
         Assert.Contains("play: " + activity + "NumerosNombres[" + hidden + "]", game.Shown);
+        for (var i = 0; i < 3; i++)
+        {
+            script.Instrucciones[i].clip.length = (i + 1) / 2f;
+        }
         var right = game.Run(Dots(Numbers[hidden]), "key return", "wait 6");
-        Assert.Matches(@"play: NumerosEscondidosPK\." + lang + @"\.Instrucciones\[[0-2]\]", right);
-        Assert.Contains("play: " + activity + "NumerosNombres[" + hidden + "]", right);
+        var praise = Regex.Match(right, @"play: NumerosEscondidosPK\." + lang + @"\.Instrucciones\[([0-2])\]");
+        Assert.True(praise.Success);
+        var named = Game.At(right, Regex.Escape("play: " + activity + "NumerosNombres[" + hidden + "]"));
+        Assert.Equal(Game.At(right, Regex.Escape(praise.Value)) + (int.Parse(praise.Groups[1].Value) + 1) / 2f + 0.5f, named, 0.05);
+        Assert.Equal(named + 3, Game.At(right.Substring(right.IndexOf("NumerosNombres[")), Regex.Escape("play: " + activity + "NumerosNombres[")), 0.05);
         Assert.DoesNotContain("Instrucciones[4]", right);
         hidden = script.keyCorrecta;
         var wrong = game.Run(Dots(Numbers[(hidden + 1) % 10]), "key return", "wait 12");

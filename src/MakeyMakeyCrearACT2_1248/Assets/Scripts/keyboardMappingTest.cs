@@ -139,11 +139,11 @@ public class keyboardMappingTest : MonoBehaviour
                 
                 if (Idioma.isESP)
                 {
-                    caracterNombre.text = "Cero";
+                    currentPalabraText.text = "Cero";
                 }
                 if (!Idioma.isESP)
                 {
-                    caracterNombre.text = "Zero";
+                    currentPalabraText.text = "Zero";
                 }
 
 
@@ -209,11 +209,11 @@ public class keyboardMappingTest : MonoBehaviour
 
                 if (Idioma.isESP)
                 {
-                    caracterNombre.text = "Gatos";
+                    currentPalabraText.text = "Gatos";
                 }
                 if (!Idioma.isESP)
                 {
-                    caracterNombre.text = "Cats";
+                    currentPalabraText.text = "Cats";
                 }
 
 
@@ -243,11 +243,11 @@ public class keyboardMappingTest : MonoBehaviour
 
                 if (Idioma.isESP)
                 {
-                    caracterNombre.text = "Estornudos";
+                    currentPalabraText.text = "Estornudos";
                 }
                 if (!Idioma.isESP)
                 {
-                    caracterNombre.text = "Sneezes";
+                    currentPalabraText.text = "Sneezes";
                 }
 
 
@@ -277,11 +277,11 @@ public class keyboardMappingTest : MonoBehaviour
 
                 if (Idioma.isESP)
                 {
-                    caracterNombre.text = "Besos";
+                    currentPalabraText.text = "Besos";
                 }
                 if (!Idioma.isESP)
                 {
-                    caracterNombre.text = "Kisses";
+                    currentPalabraText.text = "Kisses";
                 }
 
 
@@ -311,11 +311,11 @@ public class keyboardMappingTest : MonoBehaviour
 
                 if (Idioma.isESP)
                 {
-                    caracterNombre.text = "Relojes";
+                    currentPalabraText.text = "Relojes";
                 }
                 if (!Idioma.isESP)
                 {
-                    caracterNombre.text = "Clocks";
+                    currentPalabraText.text = "Clocks";
                 }
             }
 
@@ -343,11 +343,11 @@ public class keyboardMappingTest : MonoBehaviour
 
                 if (Idioma.isESP)
                 {
-                    caracterNombre.text = "Pitos";
+                    currentPalabraText.text = "Pitos";
                 }
                 if (!Idioma.isESP)
                 {
-                    caracterNombre.text = "Whistles";
+                    currentPalabraText.text = "Whistles";
                 }
 
 
@@ -377,11 +377,11 @@ public class keyboardMappingTest : MonoBehaviour
 
                 if (Idioma.isESP)
                 {
-                    caracterNombre.text = "Campanas";
+                    currentPalabraText.text = "Campanas";
                 }
                 if (!Idioma.isESP)
                 {
-                    caracterNombre.text = "Bells";
+                    currentPalabraText.text = "Bells";
                 }
             }
 
@@ -409,11 +409,11 @@ public class keyboardMappingTest : MonoBehaviour
 
                 if (Idioma.isESP)
                 {
-                    caracterNombre.text = "Notas";
+                    currentPalabraText.text = "Notas";
                 }
                 if (!Idioma.isESP)
                 {
-                    caracterNombre.text = "Notes";
+                    currentPalabraText.text = "Notes";
                 }
             }
 
@@ -441,11 +441,11 @@ public class keyboardMappingTest : MonoBehaviour
 
                 if (Idioma.isESP)
                 {
-                    caracterNombre.text = "Perros";
+                    currentPalabraText.text = "Perros";
                 }
                 if (!Idioma.isESP)
                 {
-                    caracterNombre.text = "Dogs";
+                    currentPalabraText.text = "Dogs";
                 }
             }
 

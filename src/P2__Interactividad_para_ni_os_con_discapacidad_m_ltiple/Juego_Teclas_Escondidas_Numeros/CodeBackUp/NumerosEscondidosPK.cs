@@ -130,11 +130,12 @@ public class NumerosEscondidosPK : MonoBehaviour
 
                 audioLogic.audioSonando.Stop();
                 Debug.Log("Correcto");
-                Instrucciones[UnityEngine.Random.Range(0, 3)].Play();
+                int randomPicker = UnityEngine.Random.Range(0, 3);
+                Instrucciones[randomPicker].Play();
                 audioLogic.audioSonando = NumerosNombres[keyCorrecta];
-                NumerosNombres[keyCorrecta].PlayDelayed(Instrucciones[UnityEngine.Random.Range(0, 3)].clip.length + 0.5f);
+                NumerosNombres[keyCorrecta].PlayDelayed(Instrucciones[randomPicker].clip.length + 0.5f);
 
-                tareas.Nueva(Instrucciones[UnityEngine.Random.Range(0, 3)].clip.length + NumerosNombres[keyCorrecta].clip.length + 1.5f, new Action(getRandomNumber));
+                tareas.Nueva(Instrucciones[randomPicker].clip.length + NumerosNombres[keyCorrecta].clip.length + 1.5f, new Action(getRandomNumber));
             }
 
 

@@ -23,6 +23,7 @@ public class _PuntosEscondidosBR : MonoBehaviour
     public KeyCode[] teclas;
     public string[] letras;
     public int intentos;
+    public int randomPicker;
 
     [Header("Audios")]
     public AudioSource[] audiosPuntos;
@@ -120,7 +121,7 @@ public class _PuntosEscondidosBR : MonoBehaviour
             if (intentos >= 0 && keyCorrecta == keyPressed && creditos.CreditosAbierto == false && ayuda.ayudaAbierta == false)
             {
                 isAnswering = true;
-                tareas.Nueva(audiosInstrucciones[Random.Range(0, 3)].clip.length + 0.5f, RandomPunto);
+                tareas.Nueva(audiosInstrucciones[randomPicker].clip.length + 0.5f, RandomPunto);
             }
             if (intentos <= 0 && keyCorrecta != keyPressed && creditos.CreditosAbierto == false && ayuda.ayudaAbierta == false)
             {
@@ -133,6 +134,7 @@ public class _PuntosEscondidosBR : MonoBehaviour
         {
             if (Input.GetKey(tecla) && creditos.CreditosAbierto == false )
             {
+                        isAnswering = true;
                         audioLogic.audioSonando.Stop();
                         audioLogic.audioSonando = audiosInstrucciones[6];
                         audiosInstrucciones[6].Play();
@@ -151,7 +153,6 @@ public class _PuntosEscondidosBR : MonoBehaviour
 
     public string getKeyPressed()
     {
-        isAnswering = true;
         
 
         keyPressed = -1;
@@ -166,7 +167,7 @@ public class _PuntosEscondidosBR : MonoBehaviour
 
             if (Input.GetKeyDown(letras[index]))
             {
-                
+                isAnswering = true;
 
                 keyPressed = i;
                 sKeyPressed = keyPressed.ToString();
@@ -176,7 +177,8 @@ public class _PuntosEscondidosBR : MonoBehaviour
                 if (keyPressed == keyCorrecta)
                 {
                     isAnswering = true;
-                    audiosInstrucciones[Random.Range(0, 3)].Play();
+                    randomPicker = Random.Range(0, 3);
+                    audiosInstrucciones[randomPicker].Play();
                     UIPuntos[keyCorrecta].GetComponent<Image>().sprite = puntos[keyCorrecta];
                     intentos = 0;
                     return sKeyPressed;

@@ -99,12 +99,12 @@ public class _actividadTePresentoSonidosLT : MonoBehaviour
         }
         if (Input.anyKeyDown && isAnswering == false && creditos.CreditosAbierto == false && ayuda.ayudaAbierta == false)
         {
-            isAnswering = true;
             foreach (var key in teclas)
             {
                 string character = key.ToString();
                 if (Input.GetKey(key))
                 {
+                    isAnswering = true;
                     //Cambio Texto por caracter presionado en el teclado
                     desactivador();
                     randomPicker = UnityEngine.Random.Range(0, 4);
