@@ -100,6 +100,16 @@ public class HubTests
     }
 
     [Theory]
+    [InlineData("click ComoEmpieza", "click ESPlang", "comoEmpiezaENG")]
+    [InlineData("click NumerosEscondidosPK", "click LetrasEscondidasPK", "numerosEscondidosPKENG")]
+    public void TheEnglishHolderGoesOffWhenItsActivityIsLeft(string first, string then, string holder)
+    {
+        var game = new Game();
+        Assert.Contains("on: WorldSelection." + holder, game.Run("click ENGlang", first, "wait 1"));
+        Assert.Contains("off: WorldSelection." + holder, game.Run(then, "wait 1"));
+    }
+
+    [Theory]
     [InlineData("ESP")]
     [InlineData("ENG")]
     public void EveryActivityButtonStartsItsOwnScript(string lang)

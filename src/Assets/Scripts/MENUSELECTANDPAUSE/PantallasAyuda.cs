@@ -28,15 +28,19 @@ public class PantallasAyuda : MonoBehaviour
     {
         if (idioma.isESP)
         {
+            BotonPantalla.onClick.RemoveAllListeners();
             BotonPantalla.onClick.AddListener(ActivarObjeto);
 
+            Cerrar.onClick.RemoveAllListeners();
             Cerrar.onClick.AddListener(cerrarMenu);
         }
 
         if (!idioma.isESP)
         {
             
+            BotonPantalla.onClick.RemoveAllListeners();
             BotonPantalla.onClick.AddListener(ActivarObjetoEng);
+            cerrarENG.onClick.RemoveAllListeners();
             cerrarENG.onClick.AddListener(cerrarMenuENG);
 
         }

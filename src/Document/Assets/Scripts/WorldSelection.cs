@@ -392,6 +392,7 @@ public class WorldSelection : MonoBehaviour
                 {
                     actividadID = 4;
                     TepresentoSonidosLT.SetActive(false);
+                    comoEmpiezaENG.gameObject.SetActive(false);
                     comoEmpiezaESP.gameObject.SetActive(true);
                     tituloActividad.text = "¿Cómo empieza?";
                 }
@@ -1463,6 +1464,7 @@ public class WorldSelection : MonoBehaviour
                 formemosNumerosPKESP.SetActive(false);
                 formemosNumerosPKENG.SetActive(false);
                 NumerosEscondidosPKESP.SetActive(false);
+                numerosEscondidosPKENG.SetActive(false);
                 maquinaPkPtosENG.SetActive(false);
                 maquinaPkFormemosLetrasESP.SetActive(false);
                 maquinaPkFormemosLetrasENG.SetActive(false);

@@ -14,6 +14,7 @@ public class MainMenu : MonoBehaviour
     public TMPro.TMP_Text textoSkip;
     public GameObject licencia;
     private bool esperaIniciada;
+    private AsyncOperation operation;
     //This runs before the start function!
     private void Awake()
     {
@@ -25,8 +26,8 @@ public class MainMenu : MonoBehaviour
     private void Start()
     {
         // aca estoy determinando que una vez que se llame a esa escena, la misma se cargue al 90% y espere. 
-        // La espera se define con la o las condiciones que se determine para continuar con la carga, acá no hay
-        AsyncOperation operation = SceneManager.LoadSceneAsync("MundosHub");
+        // La espera termina cuando se salta la introducción con TAB (cargarEscena) o cuando esta termina (waiter)
+        operation = SceneManager.LoadSceneAsync("MundosHub");
         operation.allowSceneActivation = false;
         Debug.Log("Pro :" + operation.progress);
 
@@ -75,14 +76,14 @@ public class MainMenu : MonoBehaviour
     {
         yield return new WaitForSeconds(29f);
 
-        SceneManager.LoadScene("MundosHub");
+        operation.allowSceneActivation = true;
 
 
     }
     void cargarEscena()
     {
         Audio.Stop();
-        SceneManager.LoadScene("MundosHub");
+        operation.allowSceneActivation = true;
 
     }
 
