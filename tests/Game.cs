@@ -46,7 +46,7 @@ public sealed class Game
         return Shown;
     }
 
-    // The game time of the first reported line that the pattern matches after its time.
+    // The game time of the first reported line whose text (after the time) the pattern matches.
     public static float At(string shown, string pattern)
     {
         var line = Regex.Match(shown, @"\[([\d.]+)\] " + pattern);
