@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
-using System;
 using TMPro;
 
 
@@ -66,8 +65,8 @@ public class NumerosEscondidosPK : MonoBehaviour
         if (idioma.isESP == true && isAnswering == false && creditos.CreditosAbierto == false && ayuda.ayudaAbierta == false)
         {
             introActividad.IntroActividadESP.Play();
-            tareas.Nueva(introActividad.IntroActividadESP.clip.length, new Action(setAnswering));
-            tareas.Nueva(introActividad.IntroActividadESP.clip.length, new Action(getRandomNumber));
+            tareas.Nueva(introActividad.IntroActividadESP.clip.length, setAnswering);
+            tareas.Nueva(introActividad.IntroActividadESP.clip.length, getRandomNumber);
             isAnswering = true;
             Sugerencias.text = "Las teclas son: F: '1'                                      D: '2'                                     S: '3'                                   J: '4'                                       K: '5'                                     L: '6'";
         }
@@ -77,8 +76,8 @@ public class NumerosEscondidosPK : MonoBehaviour
             waitTime = 7f;
 
             introActividad.IntroActividadENG.Play();
-            tareas.Nueva(introActividad.IntroActividadENG.clip.length, new Action(setAnswering));
-            tareas.Nueva(introActividad.IntroActividadENG.clip.length, new Action(getRandomNumber));
+            tareas.Nueva(introActividad.IntroActividadENG.clip.length, setAnswering);
+            tareas.Nueva(introActividad.IntroActividadENG.clip.length, getRandomNumber);
             Sugerencias.text = "The keys are:           F:'1'                                      D:'2'                                     S:'3'                                   J:'4'                                       K:'5'                                     L:'6'";
             isAnswering = true;
         }
@@ -135,7 +134,7 @@ public class NumerosEscondidosPK : MonoBehaviour
                 audioLogic.audioSonando = NumerosNombres[keyCorrecta];
                 NumerosNombres[keyCorrecta].PlayDelayed(Instrucciones[randomPicker].clip.length + 0.5f);
 
-                tareas.Nueva(Instrucciones[randomPicker].clip.length + NumerosNombres[keyCorrecta].clip.length + 1.5f, new Action(getRandomNumber));
+                tareas.Nueva(Instrucciones[randomPicker].clip.length + NumerosNombres[keyCorrecta].clip.length + 1.5f, getRandomNumber);
             }
 
 
@@ -152,8 +151,8 @@ public class NumerosEscondidosPK : MonoBehaviour
 
 
 
-                tareas.Nueva(Instrucciones[4].clip.length + NumerosNombres[keyCorrecta].clip.length + Instrucciones[5].clip.length + 1.5f, new Action(getPuntosCorrectos));
-                tareas.Nueva(Instrucciones[4].clip.length + NumerosNombres[keyCorrecta].clip.length + Instrucciones[5].clip.length + waitTime, new Action(getRandomNumber));
+                tareas.Nueva(Instrucciones[4].clip.length + NumerosNombres[keyCorrecta].clip.length + Instrucciones[5].clip.length + 1.5f, getPuntosCorrectos);
+                tareas.Nueva(Instrucciones[4].clip.length + NumerosNombres[keyCorrecta].clip.length + Instrucciones[5].clip.length + waitTime, getRandomNumber);
 
 
                 Debug.Log("incorrecto");
@@ -341,76 +340,76 @@ public class NumerosEscondidosPK : MonoBehaviour
 
         if (keyCorrecta == 1)
         {
-            tareas.Nueva(0.5f, new Action(changePunto1));
+            tareas.Nueva(0.5f, changePunto1);
 
         }
         if (keyCorrecta == 2)
         {
 
-            tareas.Nueva(0.5f, new Action(changePunto1));
-            tareas.Nueva(1.5f, new Action(changePunto2));
+            tareas.Nueva(0.5f, changePunto1);
+            tareas.Nueva(1.5f, changePunto2);
 
         }
         if (keyCorrecta == 3)
         {
 
-            tareas.Nueva(0.5f, new Action(changePunto1));
-            tareas.Nueva(1.5f, new Action(changePunto4));
+            tareas.Nueva(0.5f, changePunto1);
+            tareas.Nueva(1.5f, changePunto4);
 
         }
         if (keyCorrecta == 4)
         {
 
-            tareas.Nueva(0.5f, new Action(changePunto1));
-            tareas.Nueva(1.5f, new Action(changePunto4));
-            tareas.Nueva(2.5f, new Action(changePunto5));
+            tareas.Nueva(0.5f, changePunto1);
+            tareas.Nueva(1.5f, changePunto4);
+            tareas.Nueva(2.5f, changePunto5);
 
 
         }
         if (keyCorrecta == 5)
         {
 
-            tareas.Nueva(0.5f, new Action(changePunto1));
-            tareas.Nueva(1.5f, new Action(changePunto5));
+            tareas.Nueva(0.5f, changePunto1);
+            tareas.Nueva(1.5f, changePunto5);
 
         }
         if (keyCorrecta == 6)
         {
 
-            tareas.Nueva(0.5f, new Action(changePunto1));
-            tareas.Nueva(1.5f, new Action(changePunto2));
-            tareas.Nueva(2.5f, new Action(changePunto4));
+            tareas.Nueva(0.5f, changePunto1);
+            tareas.Nueva(1.5f, changePunto2);
+            tareas.Nueva(2.5f, changePunto4);
 
         }
         if (keyCorrecta == 7)
         {
 
-            tareas.Nueva(0.5f, new Action(changePunto1));
-            tareas.Nueva(1.5f, new Action(changePunto2));
-            tareas.Nueva(2.5f, new Action(changePunto4));
-            tareas.Nueva(3.5f, new Action(changePunto5));
+            tareas.Nueva(0.5f, changePunto1);
+            tareas.Nueva(1.5f, changePunto2);
+            tareas.Nueva(2.5f, changePunto4);
+            tareas.Nueva(3.5f, changePunto5);
         }
         if (keyCorrecta == 8)
         {
 
-            tareas.Nueva(0.5f, new Action(changePunto1));
-            tareas.Nueva(1.5f, new Action(changePunto2));
-            tareas.Nueva(2.5f, new Action(changePunto5));
+            tareas.Nueva(0.5f, changePunto1);
+            tareas.Nueva(1.5f, changePunto2);
+            tareas.Nueva(2.5f, changePunto5);
 
 
         }
         if (keyCorrecta == 9)
         {
 
-            tareas.Nueva(0.5f, new Action(changePunto2));
-            tareas.Nueva(1.5f, new Action(changePunto4));
+            tareas.Nueva(0.5f, changePunto2);
+            tareas.Nueva(1.5f, changePunto4);
         }
         if (keyCorrecta == 0)
         {
 
-            tareas.Nueva(0.5f, new Action(changePunto2));
-            tareas.Nueva(1.5f, new Action(changePunto4));
-            tareas.Nueva(2.5f, new Action(changePunto5));
+            tareas.Nueva(0.5f, changePunto2);
+            tareas.Nueva(1.5f, changePunto4);
+            tareas.Nueva(2.5f, changePunto5);
         }
 
     }
