@@ -107,12 +107,11 @@ public class FormemosLetrasPK : MonoBehaviour
     {
         for(int i =0; i <= 5; i++)
         {
-            int Localindex = i;
-            if (Input.GetKeyDown(letrasCajetin[Localindex]))
+            if (Input.GetKeyDown(letrasCajetin[i]))
             {
                 keyPressed = i;
-                PuntoID = letrasCajetin[Localindex];
-                PuntosBool[Localindex] = true;
+                PuntoID = letrasCajetin[i];
+                PuntosBool[i] = true;
             }
         }
     }

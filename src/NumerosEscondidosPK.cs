@@ -166,14 +166,13 @@ public class NumerosEscondidosPK : MonoBehaviour
 
 
 
-        for (int I = 0; I <= 5; I++)
+        for (int i = 0; i <= 5; i++)
         {
-            int y = I;
-            if (Input.GetKeyDown(letrasCajetin[y]))
+            if (Input.GetKeyDown(letrasCajetin[i]))
             {
-                keyPressed = I;
-                PuntoID = letrasCajetin[y];
-                PuntosBool[y] = true;
+                keyPressed = i;
+                PuntoID = letrasCajetin[i];
+                PuntosBool[i] = true;
 
             }
         }

@@ -116,11 +116,10 @@ public class LetrasEscondidasPK : MonoBehaviour {
 
 	public void onKeypressed () {
 		for (int i = 0; i <= 5; i++) { 
-			int n = i;
-			if (Input.GetKeyDown (letrasCajetin[n])) { 
+			if (Input.GetKeyDown (letrasCajetin[i])) { 
 				keyPressed = i;
-				PuntoID = letrasCajetin [n];
-				PuntosBool[n] = true;
+				PuntoID = letrasCajetin [i];
+				PuntosBool[i] = true;
 			}
 		}
 	}

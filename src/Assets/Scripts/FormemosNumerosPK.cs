@@ -99,16 +99,12 @@ public class FormemosNumerosPK : MonoBehaviour
         
         for (int i = 0; i <= 5; i++)
         {
-            int caso = i;
-            
-            
-            
-            if (Input.GetKeyDown(letrasCajetin[caso]))
+            if (Input.GetKeyDown(letrasCajetin[i]))
             {
                 
                 keyPressed = i;
-                PuntoID = letrasCajetin[caso];
-                PuntosBool[caso] = true;
+                PuntoID = letrasCajetin[i];
+                PuntosBool[i] = true;
                
 
             }

@@ -123,12 +123,11 @@ public class _ActividadObjetosEscondidos : MonoBehaviour
         string aSend = "";
         for (int i = 0; i <= 26; i++)
         {
-            int n = i;
-            if (Input.GetKeyDown(letras[n]))
+            if (Input.GetKeyDown(letras[i]))
             {
                 keyIDPressed = i;
                 aSend = keyIDPressed.ToString();
-                keyPressed = letras[n];
+                keyPressed = letras[i];
                 if (i <= 9)
                 {
                     filaPressed = 1;

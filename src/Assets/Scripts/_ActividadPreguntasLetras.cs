@@ -131,13 +131,12 @@ public class _ActividadPreguntasLetras : MonoBehaviour
         string aSend = "";
         for (int i = 0; i <= 26; i++)
         {
-            int n = i;
-            if (Input.GetKeyDown(letras[n]))
+            if (Input.GetKeyDown(letras[i]))
             {
                 keyIDPressed = i;
                 aSend = keyIDPressed.ToString();
-                StringPressed = teclas[n].ToString();
-                keyPressed = letras[n];
+                StringPressed = teclas[i].ToString();
+                keyPressed = letras[i];
 
                 cambioSugerencias();
 

@@ -120,14 +120,12 @@ public class ActividadComoEmpieza : MonoBehaviour
         string keyHolder = "";
         for (int i = 0; i <= 26; i++)
         {
-            int j = i;
-            
-            if (Input.GetKeyDown(letras[j]))
+            if (Input.GetKeyDown(letras[i]))
             {
                 keyIDPressed = i;
                 keyHolder = keyIDPressed.ToString();
-                StringPressed = teclas[j].ToString();
-                keyPressed = letras[j];
+                StringPressed = teclas[i].ToString();
+                keyPressed = letras[i];
                 cambioSugerencias();
                 
                 if (i <= 9)

@@ -141,15 +141,13 @@ public class _LetrasEscondidasLT : MonoBehaviour
 
         for (int i = 0; i <= 26; i++)
         {
-            int index = i;
-                
-            if (Input.GetKeyDown(letras[index]) )
+            if (Input.GetKeyDown(letras[i]) )
             {
                
 
                 keyIDPressed = i;
                 sKeyPressed = keyIDPressed.ToString();
-                keyPressed = letras[index];
+                keyPressed = letras[i];
                 
 
                 if (i <= 9)    //Detectar si la tecla pertenece a la primera, segunda up o tercera up.

@@ -162,16 +162,13 @@ public class _PuntosEscondidosBR : MonoBehaviour
 
         for (int i = 0; i <= 5; i++)
         {
-
-            int index = i;
-
-            if (Input.GetKeyDown(letras[index]))
+            if (Input.GetKeyDown(letras[i]))
             {
                 isAnswering = true;
 
                 keyPressed = i;
                 sKeyPressed = keyPressed.ToString();
-                PuntoID = letras[index];
+                PuntoID = letras[i];
 
                 Debug.Log(sKeyPressed);
                 if (keyPressed == keyCorrecta)
