@@ -368,10 +368,8 @@ public class _ActividadObjetosEscondidos : MonoBehaviour
 
     private void desactivador()
     {           
-        {
-            AudioMain.gameObject.SetActive(false);
-            AudioMain.gameObject.SetActive(true);
-        }     
+        AudioMain.gameObject.SetActive(false);
+        AudioMain.gameObject.SetActive(true);
         audioLogic.audioSonando.Stop();
         audioLogic.playingIntro = false;
         HTletras.lenghtLetra = 0;

@@ -339,10 +339,8 @@ public class _ActividadPreguntasLetras : MonoBehaviour
     {
         audioLogic.audioSonando.Stop();
         AudioMain.Stop();
-        {
-            AudioMain.gameObject.SetActive(false);
-            AudioMain.gameObject.SetActive(true);
-        }
+        AudioMain.gameObject.SetActive(false);
+        AudioMain.gameObject.SetActive(true);
         audioLogic.audioSonando.Stop();
         audioLogic.playingIntro = false;
         HTletras.lenghtLetra = 0;
