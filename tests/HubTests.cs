@@ -4,7 +4,7 @@ using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
-// Jobs 1-11 and 25-27: around the activities.
+// Around the activities, and the parts that no script calls.
 public class HubTests
 {
     [Fact]

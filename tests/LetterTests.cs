@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 12-16: the Letras world.
+// The Letras world.
 public class LetterTests
 {
     public static Game Start(string activity, string lang, float seconds = 3, int seed = 1)

@@ -1,6 +1,6 @@
 using Xunit;
 
-// Jobs 17-18: the Números world.
+// The Números world.
 public class NumberTests
 {
     [Theory]

@@ -3,7 +3,7 @@ using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
-// Jobs 19-24: the Perkins machine.
+// The Perkins machine.
 public class PerkinsTests
 {
     // The dots of A-N, Ñ, O-Z, and of 1-9, 0; dot keys F D S J K L are dots 1-6.
