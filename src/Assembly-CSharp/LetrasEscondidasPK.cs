@@ -53,7 +53,7 @@ public class LetrasEscondidasPK : MonoBehaviour {
 		if (idioma.isESP && !isAnswering && !creditos.CreditosAbierto && !ayuda.ayudaAbierta) {
 			introActividad.IntroActividadESP.Play ();
 			tareas.Nueva (introActividad.IntroActividadESP.clip.length, setAnswering);
-			tareas.Nueva (introActividad.IntroActividadESP.clip.length, getRandomNumber);
+			tareas.Nueva (introActividad.IntroActividadESP.clip.length, RandomLetra);
 			isAnswering = true;
 		}
 
@@ -61,7 +61,7 @@ public class LetrasEscondidasPK : MonoBehaviour {
 			waitTime = 7f;
 			introActividad.IntroActividadENG.Play ();
 			tareas.Nueva (introActividad.IntroActividadENG.clip.length, setAnswering);
-			tareas.Nueva (introActividad.IntroActividadENG.clip.length, getRandomNumber);
+			tareas.Nueva (introActividad.IntroActividadENG.clip.length, RandomLetra);
 			isAnswering = true;
 		}
 	}
@@ -97,7 +97,7 @@ public class LetrasEscondidasPK : MonoBehaviour {
 				Instrucciones[Random.Range(0,3)].Play();
 				audioLogic.audioSonando = audiosLetras [keyCorrecta];
 				audiosLetras [keyCorrecta].PlayDelayed (Instrucciones[Random.Range(0,3)].clip.length+ 1f);
-				tareas.Nueva (Instrucciones[Random.Range(0,3)].clip.length+ audiosLetras [keyCorrecta].clip.length +1.5f, getRandomNumber);
+				tareas.Nueva (Instrucciones[Random.Range(0,3)].clip.length+ audiosLetras [keyCorrecta].clip.length +1.5f, RandomLetra);
 			}
 
 			if (keyPressed != keyCorrecta) {
@@ -106,7 +106,7 @@ public class LetrasEscondidasPK : MonoBehaviour {
 				audiosLetras [keyCorrecta].PlayDelayed (Instrucciones[4].clip.length +.5f);
 				Instrucciones[5].PlayDelayed(Instrucciones[4].clip.length + audiosLetras[keyCorrecta].clip.length + .5f);
 				tareas.Nueva(Instrucciones[4].clip.length+ audiosLetras [keyCorrecta].clip.length +Instrucciones[5].clip.length+1.5f, getPuntosCorrectos);
-				tareas.Nueva (Instrucciones[4].clip.length +audiosLetras [keyCorrecta].clip.length+Instrucciones[5].clip.length + waitTime, getRandomNumber);
+				tareas.Nueva (Instrucciones[4].clip.length +audiosLetras [keyCorrecta].clip.length+Instrucciones[5].clip.length + waitTime, RandomLetra);
 				
 				Debug.Log ("incorrecto");
 			}
@@ -124,7 +124,7 @@ public class LetrasEscondidasPK : MonoBehaviour {
 		}
 	}
 		
-	void getRandomNumber () {
+	void RandomLetra () {
 		actividadCajetin.GetComponent<maquinaActividades>().enabled=true;
 		isAnswering = false;
 		actividadCajetin.boton1.GetComponent<Image> ().sprite = (actividadCajetin.spriteOff [0]);

@@ -293,8 +293,8 @@ public class ActividadComoEmpieza : MonoBehaviour
     {
         Debug.Log("cambiando Imagen");
         currentImage.gameObject.SetActive(true);
-        Sprite playerImg = HTletras.getImg(keyString, randomPicker);
-        currentImage.GetComponent<Image>().sprite = playerImg;
+        Sprite nextImage = HTletras.getImg(keyString, randomPicker);
+        currentImage.GetComponent<Image>().sprite = nextImage;
         Debug.Log(HTletras.getPalabra(keyString, randomPicker));
 
     }

@@ -171,8 +171,8 @@ public class _actividadTePresentoSonidosLT : MonoBehaviour
     {
         Debug.Log("cambiando Imagen");
         imagenActividad.gameObject.SetActive(true);
-        Sprite r = HTletras.getImg(keyPressed, randomPicker);
-        imagenActividad.GetComponent<Image>().sprite = r;
+        Sprite nextImage = HTletras.getImg(keyPressed, randomPicker);
+        imagenActividad.GetComponent<Image>().sprite = nextImage;
         Debug.Log(HTletras.getPalabra(keyPressed, randomPicker));
     }
 
