@@ -15,7 +15,7 @@ public class RuleTests
     public void WrongLettersHintTheSideAndTheRow(string activity, int left, int right, int higher, int lower)
     {
         var game = LetterTests.Start(activity, "ESP", 12);
-        var script = (MonoBehaviour)Player.Find(activity + ".ESP").GetComponents<MonoBehaviour>()[0];
+        var script = Player.Find(activity + ".ESP").GetComponents<MonoBehaviour>()[0];
         foreach (var (key, hint) in new[] { ("h", left), ("f", right), ("z", higher), ("q", lower) })
         {
             foreach (var (field, value) in new (string, object)[] { ("keyCorrecta", 14), ("filacorrecta", 2), ("intentos", 3), ("keyString", "G") })
