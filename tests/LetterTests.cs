@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
@@ -47,7 +48,7 @@ public class LetterTests
     [InlineData("ENG")]
     public void ComoSuenaFindsTheHiddenLetter(string lang)
     {
-        var game = Start("ComosuenaLT", lang, 6);
+        var game = Start("ComosuenaLT", lang, 6, 8);
         var activity = Game.Script<_ActividadPreguntasLetras>("ComosuenaLT." + lang);
         var hidden = activity.keyString;
         Assert.Contains("play: ComosuenaLT." + lang + ".HT.sonidosLetra" + (hidden == "BackQuote" ? "Nn" : hidden) + "[1]", game.Shown);
@@ -59,6 +60,9 @@ public class LetterTests
         Assert.Contains("play: ComosuenaLT." + lang + ".HT.audio", right);
         Assert.Matches(@"play: ComosuenaLT\." + lang + @"\.HT\.sonidosLetra\w+\[1\][^\n]*\n(.*\n)*.*play: ComosuenaLT\." + lang + @"\.HT\.sonidosLetra", right);
         Assert.Contains("play: ComosuenaLT." + lang + ".audioInstrucciones[7]", game.Run("wait 3", "key 1"));
+        Assert.DoesNotContain("sonidosLetra", game.Run("wait 3", "key space", "key space", "key space", "wait 4"));
+        var wrong = Key((activity.keyCorrecta + 1) % 27);
+        Assert.Contains("play: ComosuenaLT." + lang + ".audioInstrucciones[9]", game.Run(wrong, "wait 5", wrong, "wait 5", wrong));
     }
 
     [Theory]
@@ -66,17 +70,27 @@ public class LetterTests
     [InlineData("ENG")]
     public void ComoEmpiezaFindsTheFirstLetterOfTheWord(string lang)
     {
-        var game = Start("ComoEmpieza", lang);
+        var game = Start("ComoEmpieza", lang, seed: 8);
         var activity = Game.Script<ActividadComoEmpieza>("ComoEmpieza." + lang);
         var hidden = activity.keyString;
         Assert.Contains("play: ComoEmpieza." + lang + ".HT.audioP" + (hidden == "BackQuote" ? "Nn" : hidden) + "[1]", game.Shown);
+        Assert.DoesNotContain("HT.audioP", game.Run("key space", "key space", "key space", "wait 3"));
+        for (var i = 0; i < 3; i++)
+        {
+            activity.audioInstrucciones[i].clip.length = (i + 1) / 2f;
+        }
         var right = game.Run(Key(activity.keyCorrecta), "wait 12");
-        Assert.Matches(@"play: ComoEmpieza\." + lang + @"\.audioInstrucciones\[[0-2]\]", right);
+        var praise = Regex.Match(right, @"play: ComoEmpieza\." + lang + @"\.audioInstrucciones\[([0-2])\]");
+        Assert.True(praise.Success);
+        Assert.Equal(Game.At(right, Regex.Escape(praise.Value)) + (int.Parse(praise.Groups[1].Value) + 1) / 2f + 2 + (lang == "ESP" ? 3.5f : 3),
+            Game.At(right, @"play: ComoEmpieza\.\w+\.HT\.sonidosLetra"), 0.05);
         Assert.Contains("text: CaracterActividad = \"" + (hidden == "BackQuote" ? "Ñ" : hidden) + "\"", right);
         Assert.Contains("text: PalabraActividad = \"ComoEmpieza." + lang + ".HT.palabras", right);
         Assert.Contains("sprite: ImagenActividad = ComoEmpieza." + lang + ".HT.imagenes", right);
         Assert.Contains("play: ComoEmpieza." + lang + ".HT.sonidosLetra" + (hidden == "BackQuote" ? "Nn" : hidden), right);
         Assert.Contains("play: ComoEmpieza." + lang + ".audioInstrucciones[10]", game.Run("wait 8", "key 1"));
+        var wrong = Key((activity.keyCorrecta + 1) % 27);
+        Assert.Contains("play: ComoEmpieza." + lang + ".audioInstrucciones[12]", game.Run("wait 3", wrong, "wait 5", wrong, "wait 5", wrong));
     }
 
     [Theory]
@@ -88,8 +102,16 @@ public class LetterTests
         var activity = Game.Script<_LetrasEscondidasLT>("LetrasEscondidasLT." + lang);
         var hidden = activity.keyString;
         Assert.Matches(@"audioInstrucciones\[8\][^\n]*\n(.*\n)*.*sonidosLetra\w+\[1\][^\n]*\n(.*\n)*.*audioInstrucciones\[1\][^\n]*\n(.*\n)*.*audioP", game.Shown);
+        Assert.DoesNotContain("audioInstrucciones[8]", game.Run("key space", "key space", "key space", "wait 1"));
+        for (var i = 9; i < 12; i++)
+        {
+            activity.audioInstrucciones[i].clip.length = (i - 8) / 2f;
+        }
         var right = game.Run(Key(activity.keyCorrecta), "wait 8");
-        Assert.Matches(@"play: LetrasEscondidasLT\." + lang + @"\.audioInstrucciones\[(9|10|11)\]", right);
+        var praise = Regex.Match(right, @"play: LetrasEscondidasLT\." + lang + @"\.audioInstrucciones\[(9|10|11)\]");
+        Assert.True(praise.Success);
+        Assert.Equal(Game.At(right, Regex.Escape(praise.Value)) + (int.Parse(praise.Groups[1].Value) - 8) / 2f + 0.5f,
+            Game.At(right, @"play: LetrasEscondidasLT\.\w+\.HT\.sfx"), 0.05);
         Assert.Contains("text: CaracterActividad = \"" + (hidden == "BackQuote" ? "Ñ" : hidden) + "\"", right);
         Assert.Contains("play: LetrasEscondidasLT." + lang + ".HT.sfx", right);
         Assert.Contains("text: PalabraActividad = \"LetrasEscondidasLT." + lang + ".HT.palabras", right);
@@ -105,7 +127,15 @@ public class LetterTests
         var activity = Game.Script<_ActividadObjetosEscondidos>("ObjetosEscondidosLT." + lang);
         var hidden = activity.keyString == "BackQuote" ? "Nn" : activity.keyString;
         Assert.Matches(@"HT\.articulo" + hidden + @"\[1\][^\n]*\n(.*\n)*.*HT\.audioP" + hidden + @"\[1\][^\n]*\n(.*\n)*.*HT\.Escondido" + hidden, game.Shown);
-        var right = game.Run(Key(activity.keyCorrecta), "wait 20");
+        Assert.DoesNotContain("HT.articulo", game.Run("key space", "key space", "key space", "wait 1"));
+        var right = game.Run(Key(activity.keyCorrecta));
+        if (lang == "ESP")
+        {
+            var playing = Game.Script<CanalAudioActividades>("CanalAudioActividades").audioSonando;
+            Assert.True(playing.isPlaying);
+            Assert.Contains("play: " + playing.name + " ", right);
+        }
+        right += game.Run("wait 20");
         Assert.Contains("play: ObjetosEscondidosLT." + lang + ".HT.Encontrado" + hidden + "[1]", right);
         Assert.Contains("text: CaracterActividad = \"" + (hidden == "Nn" ? "Ñ" : hidden) + "\"", right);
         Assert.Contains("text: PalabraActividad = \"ObjetosEscondidosLT." + lang + ".HT.palabras" + hidden, right);

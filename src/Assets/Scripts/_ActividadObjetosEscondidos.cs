@@ -149,7 +149,7 @@ public class _ActividadObjetosEscondidos : MonoBehaviour
                         audioLogic.audioSonando.Stop();
                         audioLogic.playingIntro = true;
                         audioLogic.audioSonando = audioInstrucciones[Random.Range(9, 12)];
-                        audioInstrucciones[Random.Range(9, 12)].Play();
+                        audioLogic.audioSonando.Play();
                         currentCaracterPrincipal.gameObject.SetActive(true);
                         Sugerencias.gameObject.SetActive(true);
                         if (keyCorrecta == 19 && idioma.isESP)
@@ -265,7 +265,10 @@ public class _ActividadObjetosEscondidos : MonoBehaviour
                 }
             }
         }
-        intentos--;
+        if (keyIDPressed != -1)
+        {
+            intentos--;
+        }
         tareas.Nueva(audioInstrucciones[4].clip.length + audioInstrucciones[2].clip.length + 1, setAnswering);
         return aSend;
     }

@@ -119,7 +119,7 @@ public class _ActividadPreguntasLetras : MonoBehaviour
             }
             if (intentos <= 0 && keyCorrecta != keyIDPressed && !creditos.CreditosAbierto && !ayuda.ayudaAbierta)
             {
-                tareas.Nueva(audioInstrucciones[Random.Range(8, 9)].clip.length + 1.5f, RandomLetra);
+                tareas.Nueva(audioLogic.audioSonando.clip.length + 1.5f, RandomLetra);
             }
         }
         return;
@@ -252,14 +252,17 @@ public class _ActividadPreguntasLetras : MonoBehaviour
                 if (keyIDPressed != keyCorrecta && intentos == 1)
                 {
                     audioLogic.audioSonando.Stop();
-                    audioLogic.audioSonando = audioInstrucciones[Random.Range(8, 9)];
-                    audioInstrucciones[Random.Range(8, 9)].Play();
+                    audioLogic.audioSonando = audioInstrucciones[Random.Range(8, 10)];
+                    audioLogic.audioSonando.Play();
                     isAnswering = true;
-                    tareas.Nueva(audioInstrucciones[Random.Range(8, 9)].clip.length, setAnswering);
+                    tareas.Nueva(audioLogic.audioSonando.clip.length, setAnswering);
                 }
             }
         }
-        intentos--;
+        if (keyIDPressed != -1)
+        {
+            intentos--;
+        }
         tareas.Nueva(audioInstrucciones[4].clip.length + audioInstrucciones[2].clip.length + 1, setAnswering);
         return aSend;
     }

@@ -79,7 +79,7 @@ public class ActividadComoEmpieza : MonoBehaviour
                     audioLogic.audioSonando.Stop();
                     audioLogic.audioSonando = audioInstrucciones[10];
                     audioInstrucciones[10].Play();
-                    tareas.Nueva(audioInstrucciones[7].clip.length, setAnswering);
+                    tareas.Nueva(audioInstrucciones[10].clip.length, setAnswering);
                     return;
                 }
             }
@@ -109,7 +109,7 @@ public class ActividadComoEmpieza : MonoBehaviour
 
             if (intentos <= 0 && keyCorrecta != keyIDPressed && creditos.CreditosAbierto == false && ayuda.ayudaAbierta == false)
             {
-                tareas.Nueva(audioInstrucciones[UnityEngine.Random.Range(11, 12)].clip.length, RandomLetra);
+                tareas.Nueva(audioLogic.audioSonando.clip.length, RandomLetra);
             }
         }
     }
@@ -143,13 +143,14 @@ public class ActividadComoEmpieza : MonoBehaviour
 
                if (keyIDPressed == keyCorrecta)
                 {
+                    int felicitacion = UnityEngine.Random.Range(0, 3);
                     if (idioma.isESP == true)
                     {
                         isAnswering = true;
                         audioLogic.audioSonando.Stop();
                         audioLogic.playingIntro = true;
                         audioLogic.audioSonando = AudioMain;
-                        audioInstrucciones[UnityEngine.Random.Range(0,3)].Play();
+                        audioInstrucciones[felicitacion].Play();
                         currentCaracterPrincipal.gameObject.SetActive(true);
                         
                         if (keyCorrecta == 19 && idioma.isESP == true)
@@ -162,8 +163,8 @@ public class ActividadComoEmpieza : MonoBehaviour
                         }
                         
                         tareas.Nueva(0, cambioSugerencias);
-                        audioInstrucciones[9].PlayDelayed(audioInstrucciones[UnityEngine.Random.Range(0, 3)].clip.length + 2);
-                        HTletras.getsonidoLetra(keyString, randomPicker).PlayDelayed(audioInstrucciones[UnityEngine.Random.Range(0, 3)].clip.length + audioInstrucciones[9].clip.length + 3.5f);
+                        audioInstrucciones[9].PlayDelayed(audioInstrucciones[felicitacion].clip.length + 2);
+                        HTletras.getsonidoLetra(keyString, randomPicker).PlayDelayed(audioInstrucciones[felicitacion].clip.length + audioInstrucciones[9].clip.length + 3.5f);
                         tareas.Nueva(2.5f, cambioPalabra);
                         tareas.Nueva(3.5f, cambioImagen);
                     }
@@ -173,12 +174,12 @@ public class ActividadComoEmpieza : MonoBehaviour
                         audioLogic.audioSonando.Stop();
                         audioLogic.playingIntro = true;
                         audioLogic.audioSonando = AudioMain;
-                        audioInstrucciones[UnityEngine.Random.Range(0, 3)].Play();
+                        audioInstrucciones[felicitacion].Play();
                         currentCaracterPrincipal.gameObject.SetActive(true);
                         currentCaracterPrincipal.text = keyString;
                         tareas.Nueva(0, cambioSugerencias);
-                        audioInstrucciones[9].PlayDelayed(audioInstrucciones[UnityEngine.Random.Range(0, 3)].clip.length + 1.5f);
-                        HTletras.getsonidoLetra(keyString, randomPicker).PlayDelayed(audioInstrucciones[9].clip.length + 3);
+                        audioInstrucciones[9].PlayDelayed(audioInstrucciones[felicitacion].clip.length + 1.5f);
+                        HTletras.getsonidoLetra(keyString, randomPicker).PlayDelayed(audioInstrucciones[felicitacion].clip.length + audioInstrucciones[9].clip.length + 3);
                         tareas.Nueva(2.5f, cambioPalabra);
                         tareas.Nueva(3.5f, cambioImagen);
                     }
@@ -233,16 +234,19 @@ public class ActividadComoEmpieza : MonoBehaviour
                 if (keyIDPressed != keyCorrecta && intentos == 1)
                 {
                     audioLogic.audioSonando.Stop();
-                    audioLogic.audioSonando = audioInstrucciones[UnityEngine.Random.Range(11, 12)];
-                    audioInstrucciones[UnityEngine.Random.Range(11, 12)].Play();
+                    audioLogic.audioSonando = audioInstrucciones[UnityEngine.Random.Range(11, 13)];
+                    audioLogic.audioSonando.Play();
                     isAnswering = true;
-                    tareas.Nueva(audioInstrucciones[UnityEngine.Random.Range(11, 12)].clip.length, setAnswering);
+                    tareas.Nueva(audioLogic.audioSonando.clip.length, setAnswering);
                 }
 
             }
                        
         }
-        intentos--;
+        if (keyIDPressed != -1)
+        {
+            intentos--;
+        }
         tareas.Nueva(audioInstrucciones[4].clip.length + audioInstrucciones[2].clip.length, setAnswering);
         return keyHolder;
     }

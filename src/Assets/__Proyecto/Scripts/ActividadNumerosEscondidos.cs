@@ -141,11 +141,12 @@ public class _actividadNumerosEscondidos : MonoBehaviour
             {
                 audioLogic.audioSonando.Stop();
                 audioLogic.playingIntro = true;
-                audioLogic.audioSonando = audiosInstrucciones[UnityEngine.Random.Range(0, 3)];
-                audiosInstrucciones[UnityEngine.Random.Range(0, 3)].Play();
+                int randomPicker = UnityEngine.Random.Range(0, 3);
+                audioLogic.audioSonando = audiosInstrucciones[randomPicker];
+                audiosInstrucciones[randomPicker].Play();
                 tareas.Nueva(1f, cambioTexto);
                 audioLogic.audioSonando = audiosNombreNumeros[keyPressed];
-                audiosNombreNumeros[keyPressed].PlayDelayed(audiosInstrucciones[UnityEngine.Random.Range(0, 3)].clip.length + 0.5f);
+                audiosNombreNumeros[keyPressed].PlayDelayed(audiosInstrucciones[randomPicker].clip.length + 0.5f);
                 tareas.Nueva(audiosNombreNumeros[keyPressed].clip.length * 2f + 1 , cambioImagen);
                 audioLogic.audioSonando = audiosSFX[keyPressed];
                 tareas.Nueva(audiosPalabras[keyPressed].clip.length * 2f + 2f, playsfx);
@@ -155,6 +156,12 @@ public class _actividadNumerosEscondidos : MonoBehaviour
                 intentos = 0;
                 break;
             }
+        }
+
+        if (keyPressed == -1)
+        {
+            isAnswering = false;
+            return "";
         }
         
         if (s == "izquierda" && keyCorrecta != 0 && keyPressed != 0)

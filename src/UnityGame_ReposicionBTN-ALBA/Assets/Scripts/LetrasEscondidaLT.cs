@@ -167,13 +167,14 @@ public class _LetrasEscondidasLT : MonoBehaviour
 
                 if (keyIDPressed == keyCorrecta) //Detecta si la tecla apretada es la correcta
                 {
+                    int felicitacion = Random.Range(9, 12);
                     if (idioma.isESP == true)
                     {
                         isAnswering = true;
                         audioLogic.audioSonando.Stop();
                         audioLogic.playingIntro = true;
                         audioLogic.audioSonando = AudioMain;
-                        audioInstrucciones[Random.Range(9,12)].Play();
+                        audioInstrucciones[felicitacion].Play();
                         Sugerencias.gameObject.SetActive(true);
                         currentCaracterPrincipal.gameObject.SetActive(true);
 
@@ -190,11 +191,11 @@ public class _LetrasEscondidasLT : MonoBehaviour
 
                         tareas.Nueva(0, cambioSugerencias);
                         audioLogic.audioSonando = HTletras.getaudioSFX(keyString, randomPicker);
-                        tareas.Nueva(audioInstrucciones[Random.Range(9, 12)].clip.length + 0.5f, playSFX);
+                        tareas.Nueva(audioInstrucciones[felicitacion].clip.length + 0.5f, playSFX);
                         tareas.Nueva(2.5f, cambioPalabra);
-                        tareas.Nueva(audioInstrucciones[Random.Range(9, 12)].clip.length + 0.5f,cambioImagen);
+                        tareas.Nueva(audioInstrucciones[felicitacion].clip.length + 0.5f,cambioImagen);
                         
-                        tareas.Nueva(HTletras.getaudioSFX(keyString, randomPicker).clip.length + audioInstrucciones[Random.Range(9, 12)].clip.length + 2, playAudioPalabra);
+                        tareas.Nueva(HTletras.getaudioSFX(keyString, randomPicker).clip.length + audioInstrucciones[felicitacion].clip.length + 2, playAudioPalabra);
 
 
                        
@@ -205,7 +206,7 @@ public class _LetrasEscondidasLT : MonoBehaviour
                         audioLogic.audioSonando.Stop();
                         audioLogic.playingIntro = true;
                         audioLogic.audioSonando = AudioMain;
-                        audioInstrucciones[Random.Range(9, 12)].Play();
+                        audioInstrucciones[felicitacion].Play();
                         currentCaracterPrincipal.gameObject.SetActive(true);
                         Sugerencias.gameObject.SetActive(true);
                         currentCaracterPrincipal.text = keyString;
@@ -213,10 +214,10 @@ public class _LetrasEscondidasLT : MonoBehaviour
 
 
                         tareas.Nueva(0, cambioSugerencias);
-                        tareas.Nueva(audioInstrucciones[Random.Range(9, 12)].clip.length + 0.5f, playSFX);
+                        tareas.Nueva(audioInstrucciones[felicitacion].clip.length + 0.5f, playSFX);
                         tareas.Nueva(2.5f, cambioPalabra);
-                        tareas.Nueva(audioInstrucciones[Random.Range(9, 12)].clip.length + 0.5f, cambioImagen);
-                        tareas.Nueva(HTletras.getaudioSFX(keyString, randomPicker).clip.length + audioInstrucciones[Random.Range(9, 12)].clip.length + 2, playAudioPalabra);
+                        tareas.Nueva(audioInstrucciones[felicitacion].clip.length + 0.5f, cambioImagen);
+                        tareas.Nueva(HTletras.getaudioSFX(keyString, randomPicker).clip.length + audioInstrucciones[felicitacion].clip.length + 2, playAudioPalabra);
 
 
                       
@@ -320,7 +321,10 @@ public class _LetrasEscondidasLT : MonoBehaviour
 
 
 
-        intentos = intentos-1; 
+        if (keyIDPressed != -1)
+        {
+            intentos = intentos-1;
+        }
         tareas.Nueva(audioInstrucciones[4].clip.length + audioInstrucciones[6].clip.length + 0.5f, setAnswering);//le puse esto para que no se corte el audio de error cuando se elige el random de nuevo
         return sKeyPressed;
     }
