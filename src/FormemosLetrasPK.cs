@@ -516,8 +516,11 @@ public class FormemosLetrasPK : MonoBehaviour
 
         else 
         {
+            letra = "";
             audioMain.audioSonando = audiosLetras[27];
             audiosLetras[27].Play();
+
+            sugerencias.text = "";
 
             Debug.Log("ninguna letra");
 

@@ -33,7 +33,9 @@ public class PerkinsTests
         Assert.Contains("sprite: " + activity + "boton1 = " + activity + "spriteOff[0]", space);
         Assert.Contains("sprite: " + activity + "botonEspacio = " + activity + "spritesON[6]", space);
         Assert.Contains("play: " + activity + "audioSourceMain (" + activity + "audiosPuntos[6])", space);
-        Assert.Contains("play: " + activity + "instrucciones[0]", game.Run("wait 1", "key a"));
+        var sleeping = game.Run("wait 1", "key a");
+        Assert.Contains("play: " + activity + "instrucciones[0]", sleeping);
+        Assert.Contains("sprite: " + activity + "botonEspacio = " + activity + "spriteOff[6]", sleeping);
     }
 
     [Theory]
@@ -41,7 +43,7 @@ public class PerkinsTests
     [InlineData("ENG")]
     public void PuntosEscondidosFindsTheHiddenDot(string lang)
     {
-        var game = LetterTests.Start("PuntosEscondidosPK", lang);
+        var game = LetterTests.Start("PuntosEscondidosPK", lang, seed: 2);
         var script = Game.Script<_PuntosEscondidosBR>("PuntosEscondidosPK." + lang);
         var activity = "PuntosEscondidosPK." + lang + ".";
         var hidden = script.keyCorrecta;
@@ -58,7 +60,9 @@ public class PerkinsTests
         Assert.Contains("play: " + activity + "audiosPuntos[" + script.keyCorrecta + "]", right.Substring(right.IndexOf("audiosInstrucciones")));
         Assert.Equal(Game.At(right, Regex.Escape(praise.Value)) + (int.Parse(praise.Groups[1].Value) + 1) / 2f + 0.5f,
             Game.At(right, Regex.Escape("play: " + activity + "audiosPuntos[")), 0.05);
-        Assert.Contains("play: " + activity + "audiosInstrucciones[4]", game.Run("key " + "fdsjkl"[(script.keyCorrecta + 1) % 6]));
+        var wrong = "key " + "fdsjkl"[(script.keyCorrecta + 1) % 6];
+        Assert.Contains("play: " + activity + "audiosInstrucciones[4]", game.Run(wrong));
+        Assert.Contains("play: " + activity + "audiosInstrucciones[5]", game.Run("wait 3", wrong));
         Assert.Contains("play: " + activity + "audiosInstrucciones[6]", game.Run("wait 4", "key q"));
     }
 
@@ -73,7 +77,9 @@ public class PerkinsTests
         Assert.Contains("sprite: WorldSelection.maquinaPkFormemosLetras" + lang + ".boton2 = WorldSelection.maquinaPkFormemosLetras" + lang + ".spritesON[1]", letter);
         Assert.Contains("play: " + activity + "audiosLetras[1]", letter);
         Assert.Contains("text: CajaSugerencias = \"" + activity + "sugerenciasFrases[1]\"", letter);
-        Assert.Contains("play: " + activity + "audiosLetras[27]", game.Run(Dots("3456"), "key return"));
+        var none = game.Run(Dots("3456"), "key return");
+        Assert.Contains("play: " + activity + "audiosLetras[27]", none);
+        Assert.Contains("text: CajaSugerencias = \"\"", none);
     }
 
     [Theory]
@@ -84,16 +90,22 @@ public class PerkinsTests
         var game = LetterTests.Start("LetrasEscondidasPK", lang);
         var script = Game.Script<LetrasEscondidasPK>("LetrasEscondidasPK." + lang);
         var activity = "LetrasEscondidasPK." + lang + ".";
+        game.Run(Dots("12456"), "key return", "wait 14");
         var hidden = script.keyCorrecta;
         var named = game.Shown;
         Assert.Contains("play: " + activity + "audiosLetras[" + hidden + "]", named);
         Assert.Contains("text: CajaSugerencias = \"" + activity + "sugerenciasFrases[" + hidden + "]\"", named);
+        for (var i = 0; i < 3; i++)
+        {
+            script.Instrucciones[i].clip.length = (i + 1) / 2f;
+        }
         var right = game.Run(Dots(Letters[hidden]), "key return", "wait 6");
-        Assert.Matches(@"play: LetrasEscondidasPK\." + lang + @"\.Instrucciones\[[0-2]\]", right);
+        var praise = Regex.Match(right, @"play: LetrasEscondidasPK\." + lang + @"\.Instrucciones\[([0-2])\]");
+        Assert.True(praise.Success);
         Assert.DoesNotContain("Instrucciones[4]", right);
-        var praise = right.IndexOf("play: " + activity + "audiosLetras[" + hidden + "]");
-        Assert.True(praise >= 0);
-        Assert.Contains("play: " + activity + "audiosLetras[" + script.keyCorrecta + "]", right.Substring(praise + 1));
+        var letter = Game.At(right, Regex.Escape("play: " + activity + "audiosLetras[" + hidden + "]"));
+        Assert.Equal(Game.At(right, Regex.Escape(praise.Value)) + (int.Parse(praise.Groups[1].Value) + 1) / 2f + 1, letter, 0.05);
+        Assert.Equal(letter + 2.5f, Game.At(right.Substring(right.IndexOf("audiosLetras[") + 1), Regex.Escape("play: " + activity + "audiosLetras[" + script.keyCorrecta + "]")), 0.05);
         hidden = script.keyCorrecta;
         var wrong = game.Run(Dots(Letters[(hidden + 1) % 26]), "key return", "wait 12");
         Assert.Contains("play: " + activity + "Instrucciones[4]", wrong);

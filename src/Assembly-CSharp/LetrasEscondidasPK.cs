@@ -94,10 +94,11 @@ public class LetrasEscondidasPK : MonoBehaviour {
 
 			if (keyPressed == keyCorrecta) {
 				Debug.Log ("Correcto");
-				Instrucciones[Random.Range(0,3)].Play();
+				int randomPicker = Random.Range(0,3);
+				Instrucciones[randomPicker].Play();
 				audioLogic.audioSonando = audiosLetras [keyCorrecta];
-				audiosLetras [keyCorrecta].PlayDelayed (Instrucciones[Random.Range(0,3)].clip.length+ 1f);
-				tareas.Nueva (Instrucciones[Random.Range(0,3)].clip.length+ audiosLetras [keyCorrecta].clip.length +1.5f, RandomLetra);
+				audiosLetras [keyCorrecta].PlayDelayed (Instrucciones[randomPicker].clip.length+ 1f);
+				tareas.Nueva (Instrucciones[randomPicker].clip.length+ audiosLetras [keyCorrecta].clip.length +1.5f, RandomLetra);
 			}
 
 			if (keyPressed != keyCorrecta) {
@@ -259,7 +260,7 @@ public class LetrasEscondidasPK : MonoBehaviour {
 		   keyPressed = 13;
 		}
 
-		else if (PuntosBool[0] && PuntosBool[1] && !PuntosBool[2] && PuntosBool[3] && PuntosBool[4] && PuntosBool[5]) {
+		else if (idioma.isESP && PuntosBool[0] && PuntosBool[1] && !PuntosBool[2] && PuntosBool[3] && PuntosBool[4] && PuntosBool[5]) {
 			if (idioma.isESP) {
 				letra = "Ñ";
 				Debug.Log (PuntoID);

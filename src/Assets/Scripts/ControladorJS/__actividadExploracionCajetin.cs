@@ -175,7 +175,7 @@ public class _actividadExploracionCajetin : MonoBehaviour
 
         foreach (KeyCode tecla in teclasDormidas)
         {
-            if (Input.GetKey(tecla) && !isAnswering && !creditos.CreditosAbierto && !ayuda.ayudaAbierta)
+            if (Input.GetKeyDown(tecla) && !isAnswering && !creditos.CreditosAbierto && !ayuda.ayudaAbierta)
             {
                 boton1.GetComponent<Image>().sprite = spriteOff[0];
                 boton2.GetComponent<Image>().sprite = spriteOff[1];

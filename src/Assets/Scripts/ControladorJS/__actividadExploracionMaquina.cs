@@ -197,7 +197,7 @@ public class _actividadExploracionMaquina : MonoBehaviour
 
         foreach (KeyCode tecla in teclasDormidas)
         {
-            if (Input.GetKey(tecla) && !isAnswering && !creditos.CreditosAbierto && !ayuda.ayudaAbierta)
+            if (Input.GetKeyDown(tecla) && !isAnswering && !creditos.CreditosAbierto && !ayuda.ayudaAbierta)
             {
                 boton1.GetComponent<Image>().sprite = spriteOff[0];
                 boton2.GetComponent<Image>().sprite = spriteOff[1];
@@ -205,6 +205,7 @@ public class _actividadExploracionMaquina : MonoBehaviour
                 boton4.GetComponent<Image>().sprite = spriteOff[3];
                 boton5.GetComponent<Image>().sprite = spriteOff[4];
                 boton6.GetComponent<Image>().sprite = spriteOff[5];
+                botonEspacio.GetComponent<Image>().sprite = spriteOff[6];
 
                 audioLogic.audioSonando = instrucciones[0];
                 instrucciones[0].Play();

@@ -126,7 +126,7 @@ public class _PuntosEscondidosBR : MonoBehaviour
             if (intentos <= 0 && keyCorrecta != keyPressed && creditos.CreditosAbierto == false && ayuda.ayudaAbierta == false)
             {
                 isAnswering = true;
-                tareas.Nueva(audiosInstrucciones[Random.Range(4, 5)].clip.length + 0.5f, RandomPunto);
+                tareas.Nueva(audiosInstrucciones[randomPicker].clip.length + 0.5f, RandomPunto);
             }
 
 
@@ -183,8 +183,9 @@ public class _PuntosEscondidosBR : MonoBehaviour
                 
                 else if (keyPressed != keyCorrecta)
                 {
-                    audiosInstrucciones[Random.Range(4, 5)].Play();
-                    tareas.Nueva(audiosInstrucciones[Random.Range(4, 5)].clip.length, setAnsFalse);
+                    randomPicker = Random.Range(4, 6);
+                    audiosInstrucciones[randomPicker].Play();
+                    tareas.Nueva(audiosInstrucciones[randomPicker].clip.length, setAnsFalse);
                 }
             }
         }
