@@ -194,7 +194,7 @@ public class NavegacionTeclado : MonoBehaviour, IEventSystemHandler
         switch (mundoTAB)
         {
             case 0:
-                menuAbierto = false;
+                tareas.Nueva(0.0f, setBusy);
                 break;
             case 1:
                 botonLetras.isOpen = true;
@@ -731,6 +731,7 @@ public class NavegacionTeclado : MonoBehaviour, IEventSystemHandler
 
                     botonLetras.isOpen = false;
                     botonNumeros.isOpen = false;
+                    botonPerkins.isOpen = false;
                     if (idioma.isESP)
                     {
                         worldManager.actividadID = 28;

@@ -46,7 +46,10 @@ public class HubTests
     {
         var game = new Game();
         game.Run("click ComosuenaLT", "wait 4");
+        var perkins = Game.Script<TMPro.TMP_Text>("Lang_Selector.perkFmLetras");
+        var size = perkins.fontSize;
         var english = game.Run("click ENGlang");
+        Assert.Equal(25, perkins.fontSize);
         foreach (var label in new[] { "Letters", "Numbers", "Perkins Machine", "Suggestions:", "Help", "Credits", "Quit", " Last Instruction", "Hidden dots" })
         {
             Assert.Contains("= \"" + label + "\"", english);
@@ -59,6 +62,7 @@ public class HubTests
         var spanish = game.Run("click ESPlang");
         Assert.Contains("= \"Letras\"", spanish);
         Assert.Contains("play: ComosuenaLT.IntroActividadESP", spanish);
+        Assert.Equal(size, perkins.fontSize);
     }
 
     [Fact]
@@ -134,7 +138,7 @@ public class HubTests
     public void KeyboardStepsThroughWorldsAndActivities()
     {
         var game = new Game();
-        game.Run("key tab", "key tab", "key tab");
+        game.Run("key return", "key tab", "key tab", "key tab");
         var world = game.Run("key tab");
         Assert.Contains("selected: Letras", world);
         Assert.Contains("play: NavegacionTeclado.HoverSoundsESP[0]", world);
@@ -164,6 +168,8 @@ public class HubTests
         Assert.Contains("on: WorldSelection.maquinaPerkinsPtos", started);
         Assert.Contains("play: PuntosEscondidosPK.IntroActividadESP", started);
         Assert.True(Game.Script<_PuntosEscondidosBR>("PuntosEscondidosPK.ESP").enabled);
+        Assert.Contains("play: ExploracionMaquina.IntroActividadESP", game.Run("key tab", "key tab", "key tab", "key return", "key tab", "key return", "wait 1"));
+        Assert.False(Game.Script<Dropdown_UILetras>("MenuPerkins").isOpen);
     }
 
     [Fact]
@@ -215,6 +221,7 @@ public class HubTests
         Assert.Contains("off: CerrarApp", open);
         Assert.Equal(0, AudioListener.volume);
         Assert.Equal(0, Game.Script<AudioLogic>("AudioLogic").currentAudio.volume);
+        Assert.Equal(0, Game.Script<AuLogic_IntroActividades>("AuLogic_IntroActividades").audioSonando.volume);
         Assert.Equal(0, Game.Script<CanalAudioActividades>("CanalAudioActividades").audioSonando.volume);
         Assert.DoesNotContain("text: CaracterActividad", game.Run("key a", "wait 3"));
         var closed = game.Run("click " + close);

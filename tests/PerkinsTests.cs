@@ -122,6 +122,7 @@ public class PerkinsTests
         var activity = "TePresentoNumerosPK." + lang + ".";
         Assert.Contains("play: " + activity + "audiosLetras[2]", game.Run(Dots("14"), "key return"));
         Assert.Contains("play: " + activity + "audiosLetras[10]", game.Run("wait 3", Dots("36"), "key return"));
+        Assert.DoesNotContain("audiosLetras[2]", game.Run("wait 3", "click UltimaInstruccion", Dots("14"), "key return"));
     }
 
     [Theory]

@@ -141,6 +141,8 @@ public class Lang_Selector : MonoBehaviour
     public TMP_Text perkLtEscondidas;
     public TMP_Text perkPsNumeros;
     public TMP_Text perkNmEscondidos;
+    float perkFmLetrasSize;
+    float perkPsNumerosSize;
 
     [Header("Botones Actividades")]
     public Button[] BotonesActividades;
@@ -170,6 +172,8 @@ public class Lang_Selector : MonoBehaviour
         lang_SelENG.onClick.AddListener(StopAudios);
         lang_SelENG.onClick.AddListener(ReplayIntro);
         lang_SelESP.onClick.AddListener(ReplayIntro);
+        perkFmLetrasSize = perkFmLetras.fontSize;
+        perkPsNumerosSize = perkPsNumeros.fontSize;
     }
 
     // Update is called once per frame
@@ -202,8 +206,10 @@ public class Lang_Selector : MonoBehaviour
         exMaquina.text="Exploración máquina";
         perkPtEscondidos.text = "Puntos escondidos";
         perkFmLetras.text = "Formemos letras";
+        perkFmLetras.fontSize = perkFmLetrasSize;
         perkLtEscondidas.text = "Letras escondidas";
         perkPsNumeros.text = "Te presento números";
+        perkPsNumeros.fontSize = perkPsNumerosSize;
         perkNmEscondidos.text = "Números escondidos";
 
 

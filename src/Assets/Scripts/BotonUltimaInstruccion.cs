@@ -270,8 +270,8 @@ public class BotonUltimaInstruccion : MonoBehaviour
                     fmNumerosPKENG.isAnswering = true;
                     maqFmNumerosPKENG.isAnswering = true;
                     rePlayAudio();
-                    tareas.Nueva(0f, fmNumerosPKENG.setAnswering);
-                    tareas.Nueva(0f, maqFmNumerosPKENG.setAnswering);
+                    tareas.Nueva(audioIntroActividades.audioSonando.clip.length, fmNumerosPKENG.setAnswering);
+                    tareas.Nueva(audioIntroActividades.audioSonando.clip.length, maqFmNumerosPKENG.setAnswering);
                 }
                 break;
             case 38:

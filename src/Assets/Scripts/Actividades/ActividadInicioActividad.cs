@@ -233,6 +233,7 @@ public class ActivitySelector : MonoBehaviour
                 TextoActividad.text = "Exploración máquina";           
                 introLogic.audioSonando = IntroActividadESP;
                 tareas.Nueva(0f, IntroWaiting);
+                _Scripts[28].gameObject.SetActive(true);
             }
             if (Idioma.isESP == false)
             {

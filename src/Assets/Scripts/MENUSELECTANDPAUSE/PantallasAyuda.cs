@@ -63,7 +63,7 @@ public class PantallasAyuda : MonoBehaviour
         pantallaCreditosEng.SetActive(true);
         pantallaCreditos.SetActive(false);
         audioLogic1.currentAudio.volume = 0;
-        canal3.audioSonando.volume = 0;
+        canal2.audioSonando.volume = 0;
         canal3.audioSonando.volume = 0;
         botonCerrarApp.gameObject.SetActive(false);
         AudioListener.volume = 0;
