@@ -261,16 +261,14 @@ public class LetrasEscondidasPK : MonoBehaviour {
 		}
 
 		else if (idioma.isESP && PuntosBool[0] && PuntosBool[1] && !PuntosBool[2] && PuntosBool[3] && PuntosBool[4] && PuntosBool[5]) {
-			if (idioma.isESP) {
-				letra = "Ñ";
-				Debug.Log (PuntoID);
-				PuntosBool[0] = false;
-				PuntosBool[1] = false;
-				PuntosBool[3] = false;
-				PuntosBool[4] = false;
-				PuntosBool[5] = false;
-				keyPressed = 14;
-			}
+			letra = "Ñ";
+			Debug.Log (PuntoID);
+			PuntosBool[0] = false;
+			PuntosBool[1] = false;
+			PuntosBool[3] = false;
+			PuntosBool[4] = false;
+			PuntosBool[5] = false;
+			keyPressed = 14;
 		}
 
 		else if (PuntosBool[0] && !PuntosBool[1] && PuntosBool[2] && !PuntosBool[3] && PuntosBool[4] && !PuntosBool[5]) {
