@@ -54,6 +54,23 @@ public sealed class Game
         return float.Parse(line.Groups[1].Value, CultureInfo.InvariantCulture);
     }
 
+    // Gives the three praise clips from first on lengths of 0.5, 1 and 1.5 s, so that each ends at its own time.
+    public static void PraiseLengths(AudioSource[] clips, int first)
+    {
+        for (var i = 0; i < 3; i++)
+        {
+            clips[first + i].clip.length = (i + 1) / 2f;
+        }
+    }
+
+    // The game time at which the first praise clip that the pattern matches (its index in group 1) ends.
+    public static float PraiseEnd(string shown, string pattern, int first)
+    {
+        var praise = Regex.Match(shown, pattern);
+        Assert.True(praise.Success, pattern);
+        return At(shown, Regex.Escape(praise.Value)) + (int.Parse(praise.Groups[1].Value) - first + 1) / 2f;
+    }
+
     public static T Script<T>(string name) where T : Component
     {
         return Player.Find(name).GetComponent<T>();

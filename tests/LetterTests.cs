@@ -1,4 +1,3 @@
-using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
@@ -75,14 +74,9 @@ public class LetterTests
         var hidden = activity.keyString;
         Assert.Contains("play: ComoEmpieza." + lang + ".HT.audioP" + (hidden == "BackQuote" ? "Nn" : hidden) + "[1]", game.Shown);
         Assert.DoesNotContain("HT.audioP", game.Run("key space", "key space", "key space", "wait 3"));
-        for (var i = 0; i < 3; i++)
-        {
-            activity.audioInstrucciones[i].clip.length = (i + 1) / 2f;
-        }
+        Game.PraiseLengths(activity.audioInstrucciones, 0);
         var right = game.Run(Key(activity.keyCorrecta), "wait 12");
-        var praise = Regex.Match(right, @"play: ComoEmpieza\." + lang + @"\.audioInstrucciones\[([0-2])\]");
-        Assert.True(praise.Success);
-        Assert.Equal(Game.At(right, Regex.Escape(praise.Value)) + (int.Parse(praise.Groups[1].Value) + 1) / 2f + 2 + (lang == "ESP" ? 3.5f : 3),
+        Assert.Equal(Game.PraiseEnd(right, @"play: ComoEmpieza\." + lang + @"\.audioInstrucciones\[([0-2])\]", 0) + 2 + (lang == "ESP" ? 3.5f : 3),
             Game.At(right, @"play: ComoEmpieza\.\w+\.HT\.sonidosLetra"), 0.05);
         Assert.Contains("text: CaracterActividad = \"" + (hidden == "BackQuote" ? "Ñ" : hidden) + "\"", right);
         Assert.Contains("text: PalabraActividad = \"ComoEmpieza." + lang + ".HT.palabras", right);
@@ -103,14 +97,9 @@ public class LetterTests
         var hidden = activity.keyString;
         Assert.Matches(@"audioInstrucciones\[8\][^\n]*\n(.*\n)*.*sonidosLetra\w+\[1\][^\n]*\n(.*\n)*.*audioInstrucciones\[1\][^\n]*\n(.*\n)*.*audioP", game.Shown);
         Assert.DoesNotContain("audioInstrucciones[8]", game.Run("key space", "key space", "key space", "wait 1"));
-        for (var i = 9; i < 12; i++)
-        {
-            activity.audioInstrucciones[i].clip.length = (i - 8) / 2f;
-        }
+        Game.PraiseLengths(activity.audioInstrucciones, 9);
         var right = game.Run(Key(activity.keyCorrecta), "wait 8");
-        var praise = Regex.Match(right, @"play: LetrasEscondidasLT\." + lang + @"\.audioInstrucciones\[(9|10|11)\]");
-        Assert.True(praise.Success);
-        Assert.Equal(Game.At(right, Regex.Escape(praise.Value)) + (int.Parse(praise.Groups[1].Value) - 8) / 2f + 0.5f,
+        Assert.Equal(Game.PraiseEnd(right, @"play: LetrasEscondidasLT\." + lang + @"\.audioInstrucciones\[(9|10|11)\]", 9) + 0.5f,
             Game.At(right, @"play: LetrasEscondidasLT\.\w+\.HT\.sfx"), 0.05);
         Assert.Contains("text: CaracterActividad = \"" + (hidden == "BackQuote" ? "Ñ" : hidden) + "\"", right);
         Assert.Contains("play: LetrasEscondidasLT." + lang + ".HT.sfx", right);

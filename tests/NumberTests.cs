@@ -34,14 +34,9 @@ public class NumberTests
         Assert.Contains("play: " + activity + "audiosNombreNumeros[" + hidden + "]", game.Shown);
         Assert.DoesNotContain("audiosInstrucciones[4]", game.Run("key space"));
         var script = Game.Script<_actividadNumerosEscondidos>("NumerosEscondidos." + lang);
-        for (var i = 0; i < 3; i++)
-        {
-            script.audiosInstrucciones[i].clip.length = (i + 1) / 2f;
-        }
+        Game.PraiseLengths(script.audiosInstrucciones, 0);
         var right = game.Run("key " + hidden, "wait 8");
-        var praise = Regex.Match(right, @"play: " + Regex.Escape(activity) + @"audiosInstrucciones\[([0-2])\]");
-        Assert.True(praise.Success);
-        Assert.Equal(Game.At(right, Regex.Escape(praise.Value)) + (int.Parse(praise.Groups[1].Value) + 1) / 2f + 0.5f,
+        Assert.Equal(Game.PraiseEnd(right, @"play: " + Regex.Escape(activity) + @"audiosInstrucciones\[([0-2])\]", 0) + 0.5f,
             Game.At(right, Regex.Escape("play: " + activity + "audiosNombreNumeros[" + hidden + "]")), 0.05);
         Assert.Contains("text: CaracterActividad = \"" + hidden + "\"", right);
         Assert.Contains("sprite: ImagenActividad = " + activity + "sprites[" + hidden + "]", right);

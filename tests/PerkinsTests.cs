@@ -49,16 +49,11 @@ public class PerkinsTests
         var hidden = script.keyCorrecta;
         Assert.Contains("play: " + activity + "audiosPuntos[" + hidden + "]", game.Shown);
         game.Run("click UltimaInstruccion", "wait 3", "key space", "key ,", "wait 3");
-        for (var i = 0; i < 3; i++)
-        {
-            script.audiosInstrucciones[i].clip.length = (i + 1) / 2f;
-        }
+        Game.PraiseLengths(script.audiosInstrucciones, 0);
         var right = game.Run("key " + "fdsjkl"[hidden], "wait 3");
         Assert.Contains("sprite: " + activity + "UIPuntos[" + hidden + "] = " + activity + "puntos[" + hidden + "]", right);
-        var praise = Regex.Match(right, @"play: PuntosEscondidosPK\." + lang + @"\.audiosInstrucciones\[([0-2])\]");
-        Assert.True(praise.Success);
         Assert.Contains("play: " + activity + "audiosPuntos[" + script.keyCorrecta + "]", right.Substring(right.IndexOf("audiosInstrucciones")));
-        Assert.Equal(Game.At(right, Regex.Escape(praise.Value)) + (int.Parse(praise.Groups[1].Value) + 1) / 2f + 0.5f,
+        Assert.Equal(Game.PraiseEnd(right, @"play: PuntosEscondidosPK\." + lang + @"\.audiosInstrucciones\[([0-2])\]", 0) + 0.5f,
             Game.At(right, Regex.Escape("play: " + activity + "audiosPuntos[")), 0.05);
         var wrong = "key " + "fdsjkl"[(script.keyCorrecta + 1) % 6];
         Assert.Contains("play: " + activity + "audiosInstrucciones[4]", game.Run(wrong));
@@ -95,16 +90,11 @@ public class PerkinsTests
         var named = game.Shown;
         Assert.Contains("play: " + activity + "audiosLetras[" + hidden + "]", named);
         Assert.Contains("text: CajaSugerencias = \"" + activity + "sugerenciasFrases[" + hidden + "]\"", named);
-        for (var i = 0; i < 3; i++)
-        {
-            script.Instrucciones[i].clip.length = (i + 1) / 2f;
-        }
+        Game.PraiseLengths(script.Instrucciones, 0);
         var right = game.Run(Dots(Letters[hidden]), "key return", "wait 6");
-        var praise = Regex.Match(right, @"play: LetrasEscondidasPK\." + lang + @"\.Instrucciones\[([0-2])\]");
-        Assert.True(praise.Success);
         Assert.DoesNotContain("Instrucciones[4]", right);
         var letter = Game.At(right, Regex.Escape("play: " + activity + "audiosLetras[" + hidden + "]"));
-        Assert.Equal(Game.At(right, Regex.Escape(praise.Value)) + (int.Parse(praise.Groups[1].Value) + 1) / 2f + 1, letter, 0.05);
+        Assert.Equal(Game.PraiseEnd(right, @"play: LetrasEscondidasPK\." + lang + @"\.Instrucciones\[([0-2])\]", 0) + 1, letter, 0.05);
         Assert.Equal(letter + 2.5f, Game.At(right.Substring(right.IndexOf("audiosLetras[") + 1), Regex.Escape("play: " + activity + "audiosLetras[" + script.keyCorrecta + "]")), 0.05);
         hidden = script.keyCorrecta;
         var wrong = game.Run(Dots(Letters[(hidden + 1) % 26]), "key return", "wait 12");
@@ -135,15 +125,10 @@ public class PerkinsTests
         var activity = "NumerosEscondidosPK." + lang + ".";
         var hidden = script.keyCorrecta;
         Assert.Contains("play: " + activity + "NumerosNombres[" + hidden + "]", game.Shown);
-        for (var i = 0; i < 3; i++)
-        {
-            script.Instrucciones[i].clip.length = (i + 1) / 2f;
-        }
+        Game.PraiseLengths(script.Instrucciones, 0);
         var right = game.Run(Dots(Numbers[hidden]), "key return", "wait 6");
-        var praise = Regex.Match(right, @"play: NumerosEscondidosPK\." + lang + @"\.Instrucciones\[([0-2])\]");
-        Assert.True(praise.Success);
         var named = Game.At(right, Regex.Escape("play: " + activity + "NumerosNombres[" + hidden + "]"));
-        Assert.Equal(Game.At(right, Regex.Escape(praise.Value)) + (int.Parse(praise.Groups[1].Value) + 1) / 2f + 0.5f, named, 0.05);
+        Assert.Equal(Game.PraiseEnd(right, @"play: NumerosEscondidosPK\." + lang + @"\.Instrucciones\[([0-2])\]", 0) + 0.5f, named, 0.05);
         Assert.Equal(named + 3, Game.At(right.Substring(right.IndexOf("NumerosNombres[")), Regex.Escape("play: " + activity + "NumerosNombres[")), 0.05);
         Assert.DoesNotContain("Instrucciones[4]", right);
         hidden = script.keyCorrecta;
